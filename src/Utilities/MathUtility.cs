@@ -1,0 +1,29 @@
+using System;
+
+namespace Dordario.Pomrie.Utilities
+{
+    public static class MathUtility
+    {
+        /// <summary>
+        /// Rounds in two steps, first to one decimal and then to an integer, like the value shown
+        /// on screen.
+        /// </summary>
+        public static int Round(float value)
+        {
+            if (value >= 0.0f)
+            {
+                // Both steps round away from zero. For example, 2.46 becomes 2.5 and then 3.
+                float roundInDecimalPoint = (float)Math.Round(value, 1, MidpointRounding.AwayFromZero);
+                return (int)Math.Round(roundInDecimalPoint, MidpointRounding.AwayFromZero);
+            }
+            else
+            {
+                // The cast truncates toward zero. For example, -2.46 gives -24.1, then -24, then
+                // -2.4, then -2.9, and finally -2.
+                int temp = (int)(value * 10.0f + 0.5f);             // 表示の小数点第1位で四捨五入する
+                float roundInDecimalPoint = ((float)temp) / 10.0f;
+                return (int)(roundInDecimalPoint - 0.5);
+            }
+        }
+    }
+}
