@@ -13,8 +13,6 @@ using System.Drawing.Drawing2D;
 using Ionic.Zip;
 
 using Dordario.Pomrie.Utilities;
-using Dordario.Pomrie.Globaliz;
-using Dordario.Pomrie.Global;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Events;
 using Dordario.Pomrie.Properties;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dordario.Pomrie.Utilities;
 using Dordario.Pomrie.Properties;
-using Dordario.Pomrie.Drawables;
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Extensions;
 

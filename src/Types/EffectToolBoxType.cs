@@ -1,5 +1,4 @@
 using System;
-using Dordario.Pomrie.Model;
 
 namespace Dordario.Pomrie.Types
 {

@@ -9,7 +9,6 @@ using Dordario.Pomrie.Canvases;
 using Dordario.Pomrie.Events;
 using Dordario.Pomrie.Utilities;
 using Dordario.Pomrie.Configurations;
-using Dordario.Pomrie.Services;
 using System.Drawing;
 
 namespace Dordario.Pomrie.Panels.Edit

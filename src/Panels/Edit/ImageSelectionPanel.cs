@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Controls;
-using Dordario.Pomrie.Global;
 using Dordario.Pomrie.Properties;
 using Dordario.Pomrie.Utilities;
 

@@ -10,7 +10,6 @@ using Dordario.Pomrie.Controls;
 using Dordario.Pomrie.Events;
 using Dordario.Pomrie.Dialogs;
 using Dordario.Pomrie.Layers;
-using Dordario.Pomrie.Drawing;
 using Dordario.Pomrie.Configurations;
 
 namespace Dordario.Pomrie.Panels.Edit

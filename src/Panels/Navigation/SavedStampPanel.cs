@@ -7,7 +7,6 @@ using Dordario.Pomrie.Utilities;
 using Dordario.Pomrie.Properties;
 
 using Dordario.Pomrie.Controls;
-using Dordario.Pomrie.Global;
 
 namespace Dordario.Pomrie.Panels.Navigation
 {

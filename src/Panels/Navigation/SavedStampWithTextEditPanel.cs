@@ -2,13 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Dordario.Pomrie.Drawables;
 using Dordario.Pomrie.Extensions;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
 using Dordario.Pomrie.Configurations;
-using Dordario.Pomrie.Exceptions;
-using Dordario.Pomrie.Managers;
 using Dordario.Pomrie.Prints;
 
 namespace Dordario.Pomrie.Panels.Navigation

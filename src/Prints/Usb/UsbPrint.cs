@@ -4,7 +4,6 @@ using System.Threading;
 
 using Dordario.Pomrie.Events;
 using Dordario.Pomrie.Utilities;
-using WinUSBNet;
 using Dordario.Pomrie.Types;
 
 
