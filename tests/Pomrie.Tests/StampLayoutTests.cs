@@ -1,0 +1,127 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Dordario.Pomrie.Layers;
+using Dordario.Pomrie.Types;
+using Dordario.Pomrie.Utilities;
+using Xunit;
+
+namespace Dordario.Pomrie.Tests
+{
+    public class StampLayoutTests
+    {
+        private static readonly Size StampSize = new Size(240, 240);
+
+        /// <summary>
+        /// A stamp as the editor builds it: a picture, a text layer turned upright (90 degrees) and a
+        /// frame, which goes to the bottom; the hand strokes are a transparent overlay given apart.
+        /// </summary>
+        private static LayerManager BuildStamp()
+        {
+            LayerManager manager = new LayerManager();
+
+            Bitmap picture = new Bitmap(40, 20);
+            using (Graphics g = Graphics.FromImage(picture))
+            {
+                g.Clear(Color.Black);
+            }
+            ImageLayer image = new ImageLayer();
+            image._stampSize = StampSize;
+            image.Image = picture;
+            image._magnificationX = 1.5f;
+            image._magnificationY = 1.5f;
+            image.Location = new PointF(-50, 30);
+            manager.AddImageLayer(image);
+
+            FontUtility.EnumInstalledFontFamilies();
+            TextLayer text = new TextLayer();
+            text._stampSize = StampSize;
+            TextConditions param = new TextConditions();
+            param._DisplayedText = "判子";
+            param._FontName = "IPAGothic";
+            param._KeepAspectRatio = true;
+            param._Alignment = TextAlignment.Center;
+            param._LayoutFrameSize = new Size(0, 48);
+            text.SetTextParameter(param);
+            text.Location = new PointF(60, -20);
+            text.Rotation = 90;
+            manager.AddTextLayer(text);
+
+            FrameLayer frame = new FrameLayer();
+            frame._stampSize = StampSize;
+            frame.Image = new Bitmap(StampSize.Width, StampSize.Height);
+            manager.AddFrameLayer(frame);
+            return manager;
+        }
+
+        [Fact]
+        public void StampSavesAndLoadsBackWithItsLayers()
+        {
+            LayerManager manager = BuildStamp();
+            Bitmap hand = new Bitmap(StampSize.Width, StampSize.Height);
+            hand.SetPixel(10, 10, Color.Black);
+
+            StampLayoutContainer saved = new StampLayoutContainer();
+            saved.SetStampLayout("Printer", new Bitmap(StampSize.Width, StampSize.Height), hand, manager);
+            string path = Path.Combine(Path.GetTempPath(), "StampLayoutTests.lxc");
+            Assert.True(saved.Save(path));
+
+            StampLayoutContainer loaded = new StampLayoutContainer();
+            Assert.True(loaded.Load(path));
+            string printerName;
+            Size size;
+            LayerManager back;
+            loaded.GetStampLayout(out printerName, out size, out back);
+
+            Assert.Equal(StampSize, size);
+            Assert.Equal(new[] { typeof(FrameLayer), typeof(ImageLayer), typeof(TextLayer), typeof(HandLayer) },
+                         back.Layers.Select(l => l.GetType()));
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.Equal(manager.Layers[i].PartSize, back.Layers[i].PartSize);
+                Assert.InRange(back.Layers[i].Location.X - manager.Layers[i].Location.X, -1f, 1f);
+                Assert.InRange(back.Layers[i].Location.Y - manager.Layers[i].Location.Y, -1f, 1f);
+            }
+            TextLayer text = (TextLayer)back.Layers[2];
+            Assert.Equal("判子", text.TextParameter._DisplayedText);
+            Assert.Equal(90f, text.Rotation, 3);
+
+            // The hand strokes keep their alpha: only the stroke is opaque.
+            Bitmap strokes = back.GetHandLayerImage();
+            Assert.Equal(255, strokes.GetPixel(10, 10).A);
+            Assert.Equal(0, strokes.GetPixel(100, 100).A);
+            back.DeleteHandLayer();
+            Assert.Null(back.GetHandLayerImage());
+
+            // The stamp renders: the picture is black, the background white, and the upright text
+            // leaves ink in its 48-dot-wide column at the centre x of 120 + 60.
+            Bitmap stamp = (Bitmap)loaded.GetStampImage();
+            Assert.Equal(Color.Black.ToArgb(), stamp.GetPixel(70, 150).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), stamp.GetPixel(120, 220).ToArgb());
+            int ink = 0;
+            for (int x = 156; x < 204; x++)
+            {
+                for (int y = 0; y < 200; y++)
+                {
+                    ink += stamp.GetPixel(x, y).R < 128 ? 1 : 0;
+                }
+            }
+            Assert.True(ink > 100);
+        }
+
+        [Fact]
+        public void CloneKeepsTheLayerDeletedLater()
+        {
+            LayerManager manager = BuildStamp();
+            LayerManager snapshot = manager.Clone();
+
+            manager.DeleteTextLayer(2);
+            manager.Layers[1].Location = new PointF(0, 0);
+
+            Assert.Equal(3, snapshot.Layers.Count);
+            Assert.Equal("判子", ((TextLayer)snapshot.Layers[2]).TextParameter._DisplayedText);
+            Assert.Equal(new PointF(-50, 30), snapshot.Layers[1].Location);
+            Assert.NotSame(manager.Layers[1]._displayedImage, snapshot.Layers[1]._displayedImage);
+        }
+    }
+}
