@@ -1,0 +1,11 @@
+using System;
+
+namespace Dordario.Pomrie.Events
+{
+    /// <summary>
+    /// 印刷エラーイベントの引数
+    /// </summary>
+    public class PrintErrorEventArgs : EventArgs
+    {
+    }
+}
