@@ -224,7 +224,7 @@ namespace Dordario.Pomrie.Prints
                 // errorInfo instead of setting fields on it.
                 UInt16 hardError = 0;
                 // プリンタステータスの取得する
-                result = _printControl.GetPrinterStatus(out hardError);
+                result = _printControl.GetPrinterStatus(ref hardError);
                 if (!result)
                 {
                     // プリンタステータスに失敗した
@@ -257,7 +257,7 @@ namespace Dordario.Pomrie.Prints
                 // メディアセットを待つ
                 byte cover = 0;
                 // Progress 0 is reported after the wait returns, whatever the result.
-                result = _printControl.WaitMediaInserted(RetryInterval, out cover);
+                result = _printControl.WaitMediaInserted(RetryInterval, ref cover);
                 // 経過状態を通知する
                 PrintProgressChangedEventArgs processChangedEvent = new PrintProgressChangedEventArgs(0, null);
                 RaisePrintProgressChanged(processChangedEvent);
@@ -301,7 +301,7 @@ namespace Dordario.Pomrie.Prints
                 byte sizeCode = 0;
 
                 // サイズ取得
-                result = _printControl.WaitMediaSize(RetryInterval, out sizeCode);
+                result = _printControl.WaitMediaSize(RetryInterval, ref sizeCode);
                 // 要求シートサイズかどうかチェック
                 if (sizeCode != _job.SizeCode)
                 {
@@ -323,7 +323,7 @@ namespace Dordario.Pomrie.Prints
                         else
                         {
                             UInt16 state = 0;
-                            result = _printControl.WaitMediaEjected(RetryInterval, out state);
+                            result = _printControl.WaitMediaEjected(RetryInterval, ref state);
                             if (!result)
                             {
                                 // 排出に失敗した
@@ -351,7 +351,7 @@ namespace Dordario.Pomrie.Prints
                 }
 
                 // プリンタステータスの取得する
-                result = _printControl.GetPrinterStatus(out hardError);
+                result = _printControl.GetPrinterStatus(ref hardError);
                 if (!result)
                 {
                     // プリンタステータスに失敗した
@@ -385,7 +385,7 @@ namespace Dordario.Pomrie.Prints
                 }
 
                 // 印刷を開始する
-                result = _printControl.PrintMedia(out hardError);
+                result = _printControl.PrintMedia(ref hardError);
                 if (!result)
                 {
                     // 印刷開始に失敗した
@@ -400,7 +400,7 @@ namespace Dordario.Pomrie.Prints
                 RaisePrintProgressChanged(processChangedEvent);
 
                 // 印刷終了を待つ
-                result = _printControl.WaitMediaPrinted(RetryInterval, out hardError);
+                result = _printControl.WaitMediaPrinted(RetryInterval, ref hardError);
                 if (!result)
                 {
                     // 待ち処理でエラーが発生した。

@@ -75,7 +75,7 @@ namespace Dordario.Pomrie.Prints
             bool result = false;
             if (_print == null)
             {
-                if (job.Type == PrintType.USB)
+                if (job.Type == PrintType.Usb)
                 {
                     _print = new UsbPrint();
                 }
