@@ -40,6 +40,11 @@ namespace Dordario.Pomrie.Tests
             Assert.Equal(StampCreationMode.StampMarket, form.StampCreationMode);
             Assert.IsType<Panels.Navigation.StampMarketPanel>(form.NavigationPanel);
             Assert.IsType<Panels.Edit.StampMarketPanel>(form.CurrentEditPanel);
+
+            Click(form.Controls.Find("_logoButton", true)[0]);
+            Application.DoEvents();
+            Assert.IsType<HomePanel>(form.CurrentEditPanel);
+            Assert.IsType<EmptyPanel>(form.NavigationPanel);
             form.Close();
         }
 
