@@ -511,7 +511,11 @@ namespace Dordario.Pomrie.Layers {
       SizeF size = new SizeF(0, 0);
 
       StringFormat sf = new StringFormat();
-      sf.FormatFlags = StringFormatFlags.DirectionVertical;
+      // libgdiplus (Mono) draws nothing with DirectionVertical; there each letter, drawn one by
+      // one below, stays upright without the flag and the column still runs top to bottom.
+      if (Type.GetType("Mono.Runtime") == null) {
+        sf.FormatFlags = StringFormatFlags.DirectionVertical;
+      }
       CharacterRange[] ranges = { new CharacterRange(0, textCondition._DisplayedText.Length) };
       CharacterRange[] subRange = { new CharacterRange(0, 1) };
 
