@@ -449,7 +449,7 @@ namespace Dordario.Pomrie.Canvases
 			{
 				graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
 				graphics.DrawImage(trimingMaskImage, 0, 0);
-				graphics.DrawImage(restoreImage, 0, -1, this._trimingImagePacket.stampSize.Width, this._trimingImagePacket.stampSize.Height);
+				graphics.DrawImage(restoreImage, 0, 0, this._trimingImagePacket.stampSize.Width, this._trimingImagePacket.stampSize.Height);
 			}
 
 			trimingMaskImage.Dispose();

@@ -12,7 +12,7 @@ namespace Dordario.Pomrie.Tests
 {
     /// <summary>
     /// Stamp from a picture: the crop and the cut-out through their canvases, on the first stamp size
-    /// (120 px stamp in a 360 px frame) unless a test selects another.
+    /// (120 px stamp in a 360 px frame, cut out at 360 px) unless a test selects another.
     /// </summary>
     public class PictureStampTests : IDisposable
     {
@@ -51,14 +51,16 @@ namespace Dordario.Pomrie.Tests
         [Fact]
         public void TracedRingKeepsTheInsideAndCutsTheOutside()
         {
-            // a ring of radius 120 display px (40 stamp px) round the centre
+            // a ring of radius 120 display px round the centre; the mask is TrimmingSize wide
+            // (360, as the 360 px frame), so the ring is 120 px there too
             byte[] mask = CutOut(Enumerable.Range(0, 73).Select(i => new PointF(
                 (float)(120 * Math.Cos(i * Math.PI / 36)), (float)(120 * Math.Sin(i * Math.PI / 36)))));
 
-            Assert.Equal(255, mask[60 * 120 + 60]);
-            Assert.Equal(255, mask[60 * 120 + 85]);
-            Assert.Equal(0, mask[60 * 120 + 5]);
-            Assert.Equal(0, mask[5 * 120 + 5]);
+            Assert.Equal(360 * 360, mask.Length);
+            Assert.Equal(255, mask[180 * 360 + 180]);
+            Assert.Equal(255, mask[180 * 360 + 260]);
+            Assert.Equal(0, mask[180 * 360 + 20]);
+            Assert.Equal(0, mask[10 * 360 + 10]);
         }
 
         [Fact]
