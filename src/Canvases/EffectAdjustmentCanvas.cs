@@ -587,6 +587,65 @@ namespace Dordario.Pomrie.Canvases
             this.Parent.Refresh();
         }
 
+        /// <summary>
+        /// 切り抜き画像に現在の番号と調整値で画像変換をかけ、_effectedImage と _rawStampMask を作ります。
+        /// 終わると UI スレッドで cb() を呼びます。実行中に値が変わっていれば、最後の値でかけ直します。
+        /// </summary>
+        private unsafe void EffectImage()
+        {
+            int width = (int) (_effectingImagePacket.stampSize.Width/_effectingImagePacket.trimmingImageMagnify);
+            int height = (int) (_effectingImagePacket.stampSize.Height/_effectingImagePacket.trimmingImageMagnify);
+            bool done = false;
+            while (!done)
+            {
+                int effectingNumber = _effectingNumber;
+                DordarioLibType.EffectParamSt effectParamSt = _effectParamSt;
+                byte[] image = new byte[width*height];
+                byte[] mask = new byte[width*height];
+                fixed (byte* source = _rawImage, trimmingMask = _effectingImagePacket.rawTrimmingMaskImage,
+                       imagePointer = image, maskPointer = mask)
+                {
+                    var stampImage = new DordarioLibType.StampImage
+                                         {
+                                             tr_image = source,
+                                             mask = trimmingMask,
+                                             tr_width = _imageSize.Width,
+                                             tr_height = _imageSize.Height,
+                                             tr_channel = 3,
+                                             tr_depth = 8
+                                         };
+                    var userStampSize = new DordarioLibType.UserStampSize
+                                            {
+                                                image = imagePointer,
+                                                mask = maskPointer,
+                                                width = width,
+                                                height = height
+                                            };
+                    DordarioEffectEntry(effectingNumber, ref stampImage, ref userStampSize, effectParamSt);
+                }
+                _rawEffectedImage = image;
+                _rawStampMask = mask;
+                // The mask is the alpha, so what lies outside the stamp shows the white drawn under it.
+                _effectedImage = ImageUtility.ConvertRawToBitmap(image, mask, new Size(width, height));
+
+                // DoEffect stores new values on the UI thread, so the comparison is made there too.
+                MethodInvoker finish = delegate
+                                           {
+                                               done = effectingNumber == _effectingNumber &&
+                                                      effectParamSt.Equals(_effectParamSt);
+                                               if (done) cb();
+                                           };
+                if (InvokeRequired)
+                {
+                    Invoke(finish);
+                }
+                else
+                {
+                    finish();
+                }
+            }
+        }
+
         private void cb()
         {
             InvalidateScreen(true);

@@ -7,6 +7,7 @@ using Dordario.Pomrie.Extensions;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
 using Dordario.Pomrie.Configurations;
+using DordarioLibType = Dordario.Pomrie.Types.DordarioLibType;
 
 namespace Dordario.Pomrie.Panels.Edit
 {
@@ -531,7 +532,7 @@ namespace Dordario.Pomrie.Panels.Edit
             using (new DoubleClickGuarder(MainForm))
             {
                 // The navigation change is raised before the edit panel is switched to Preview.
-                OnNavigationPanelChanged(new NavigationPanelChangedEventArgs(NavigationPanelType.FromImage, (int)NavigationPanelType.ColorAndFrame));
+                OnNavigationPanelChanged(new NavigationPanelChangedEventArgs(NavigationPanelType.FromImage, 6));
                 OnEditPanelChanged(new EditPanelChangedEventArgs(EditPanelType.Preview, packet));
             }
         }
@@ -604,17 +605,17 @@ namespace Dordario.Pomrie.Panels.Edit
                     height -= _adjustmentToolBox.Height;
                     break;
                 case EffectToolBoxType.Edge:
-                    _adjustmentToolBox.Location = new Point(0, (Size.Height - _edgeToolBox.Size.Height - _toolbarPictureBox.Height));
+                    _edgeToolBox.Location = new Point(0, (Size.Height - _edgeToolBox.Size.Height - _toolbarPictureBox.Height));
                     _edgeToolBox.SetEnabledAndVisible(true);
                     height -= _edgeToolBox.Height;
                     break;
                 case EffectToolBoxType.Stamp:
-                    _adjustmentToolBox.Location = new Point(0, (Size.Height - _stampToolBox.Size.Height - _toolbarPictureBox.Height));
+                    _stampToolBox.Location = new Point(0, (Size.Height - _stampToolBox.Size.Height - _toolbarPictureBox.Height));
                     _stampToolBox.SetEnabledAndVisible(true);
                     height -= _stampToolBox.Height;
                     break;
                 case EffectToolBoxType.Hand:
-                    _adjustmentToolBox.Location = new Point(0, (Size.Height - _handToolBox.Size.Height - _toolbarPictureBox.Height));
+                    _handToolBox.Location = new Point(0, (Size.Height - _handToolBox.Size.Height - _toolbarPictureBox.Height));
                     _handToolBox.SetEnabledAndVisible(true);
                     height -= _handToolBox.Height;
                     _undoButton.SetEnabledAndVisible(true);
