@@ -86,7 +86,7 @@ int DordarioEffectEntry(int efNum, StampImage *img, UserStampSize *out, EffectPa
     static const int bayer[16] = { 0, 8, 2, 10, 12, 4, 14, 6, 3, 11, 1, 9, 15, 7, 13, 5 };
     int w = out->width, h = out->height, n = w * h, sw = img->tr_width, sh = img->tr_height;
     int ch = img->tr_channel, i, x, y, f, pat;
-    double a = p.Yugami / 10.0;
+    double a = p.Yugami / 15.0;
     unsigned char *lum, *in, *line, *band;
 
     if (efNum < 0 || efNum > 14 || w <= 0 || h <= 0)
