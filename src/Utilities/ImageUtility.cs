@@ -245,65 +245,6 @@ namespace Dordario.Pomrie.Utilities
 
         #endregion
 
-        #region 内部処理
-
-        private static PointF Transform(PointF point, PointF offset, float magnification)
-        {
-            return new PointF(point.X * magnification + offset.X, point.Y * magnification + offset.Y);
-        }
-
-        private static byte Brightness(int argb)
-        {
-            return (byte)((((argb >> 16) & 255) * 299 + ((argb >> 8) & 255) * 587 + (argb & 255) * 114) / 1000);
-        }
-
-        private static int Alpha(int argb)
-        {
-            return (argb >> 24) & 255;
-        }
-
-        /// <summary>
-        /// size の32ビットARGB画素を行順に取り出します（画像は size に合わせて描き直します）。
-        /// </summary>
-        private static int[] ReadPixels(Bitmap bitmap, Size size)
-        {
-            using (Bitmap argb = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppArgb))
-            {
-                using (Graphics g = Graphics.FromImage(argb))
-                {
-                    g.CompositingMode = CompositingMode.SourceCopy;
-                    g.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    g.PixelOffsetMode = PixelOffsetMode.Half;
-                    g.DrawImage(bitmap, new Rectangle(0, 0, size.Width, size.Height));
-                }
-                int[] pixels = new int[size.Width * size.Height];
-                BitmapData data = argb.LockBits(new Rectangle(Point.Empty, size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-                for (int y = 0; y < size.Height; y++)
-                {
-                    Marshal.Copy(IntPtr.Add(data.Scan0, y * data.Stride), pixels, y * size.Width, size.Width);
-                }
-                argb.UnlockBits(data);
-                return pixels;
-            }
-        }
-
-        /// <summary>
-        /// 行順の32ビットARGB画素から画像を作ります。
-        /// </summary>
-        private static Bitmap WritePixels(int[] pixels, Size size)
-        {
-            Bitmap bitmap = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppArgb);
-            BitmapData data = bitmap.LockBits(new Rectangle(Point.Empty, size), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
-            for (int y = 0; y < size.Height; y++)
-            {
-                Marshal.Copy(pixels, y * size.Width, IntPtr.Add(data.Scan0, y * data.Stride), size.Width);
-            }
-            bitmap.UnlockBits(data);
-            return bitmap;
-        }
-
-        #endregion
-
         #region 印刷
 
         /// <summary>
@@ -360,6 +301,65 @@ namespace Dordario.Pomrie.Utilities
                 }
             }
             return raw;
+        }
+
+        #endregion
+
+        #region 内部処理
+
+        private static PointF Transform(PointF point, PointF offset, float magnification)
+        {
+            return new PointF(point.X * magnification + offset.X, point.Y * magnification + offset.Y);
+        }
+
+        private static byte Brightness(int argb)
+        {
+            return (byte)((((argb >> 16) & 255) * 299 + ((argb >> 8) & 255) * 587 + (argb & 255) * 114) / 1000);
+        }
+
+        private static int Alpha(int argb)
+        {
+            return (argb >> 24) & 255;
+        }
+
+        /// <summary>
+        /// size の32ビットARGB画素を行順に取り出します（画像は size に合わせて描き直します）。
+        /// </summary>
+        private static int[] ReadPixels(Bitmap bitmap, Size size)
+        {
+            using (Bitmap argb = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppArgb))
+            {
+                using (Graphics g = Graphics.FromImage(argb))
+                {
+                    g.CompositingMode = CompositingMode.SourceCopy;
+                    g.InterpolationMode = InterpolationMode.NearestNeighbor;
+                    g.PixelOffsetMode = PixelOffsetMode.Half;
+                    g.DrawImage(bitmap, new Rectangle(0, 0, size.Width, size.Height));
+                }
+                int[] pixels = new int[size.Width * size.Height];
+                BitmapData data = argb.LockBits(new Rectangle(Point.Empty, size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                for (int y = 0; y < size.Height; y++)
+                {
+                    Marshal.Copy(IntPtr.Add(data.Scan0, y * data.Stride), pixels, y * size.Width, size.Width);
+                }
+                argb.UnlockBits(data);
+                return pixels;
+            }
+        }
+
+        /// <summary>
+        /// 行順の32ビットARGB画素から画像を作ります。
+        /// </summary>
+        private static Bitmap WritePixels(int[] pixels, Size size)
+        {
+            Bitmap bitmap = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppArgb);
+            BitmapData data = bitmap.LockBits(new Rectangle(Point.Empty, size), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            for (int y = 0; y < size.Height; y++)
+            {
+                Marshal.Copy(pixels, y * size.Width, IntPtr.Add(data.Scan0, y * data.Stride), size.Width);
+            }
+            bitmap.UnlockBits(data);
+            return bitmap;
         }
 
         #endregion
