@@ -200,6 +200,13 @@ namespace Dordario.Pomrie
             }
         }
 
+        /// <summary>設定メニューの「プリンター設定」: 印刷先と布転写シート用製版を設定する</summary>
+        private void PrinterSettingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new PrinterSettingDialog())
+                dialog.ShowDialog(this);
+        }
+
         #endregion
     }
 }

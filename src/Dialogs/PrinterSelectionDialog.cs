@@ -119,7 +119,9 @@ namespace Dordario.Pomrie.Dialogs
 
 				byte[] data = Encoding.ASCII.GetBytes("MEP r3");
 
-				_udpClient.Send(data, data.Length, "255.255.255.255", 49167);
+				// POMRIE_PRINTER_SEARCH_ADDRESS, when set, replaces the broadcast address (127.0.0.1:
+				// the printer stand-in on this machine).
+				_udpClient.Send(data, data.Length, Environment.GetEnvironmentVariable("POMRIE_PRINTER_SEARCH_ADDRESS") ?? "255.255.255.255", 49167);
 
 				_udpClient.BeginReceive(new AsyncCallback(ReceiveCallback), null);
 			}

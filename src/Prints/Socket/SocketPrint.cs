@@ -1,10 +1,12 @@
 using System.Threading;
 
+using Dordario.Pomrie.Types;
+
 namespace Dordario.Pomrie.Prints.Socket
 {
     /// <summary>
-    /// Wi-Fi (socket) transport. Its socket connection is not here yet, so CreatePrintControl
-    /// finds no printer and a Wi-Fi job ends with the printer-not-found error.
+    /// Wi-Fi transport: the printer frames of USB over a TCP connection to the printer chosen in
+    /// PrinterSelectionDialog (the job's WifiPrinterInfo).
     /// </summary>
     public class SocketPrint : PrintBase
     {
@@ -22,7 +24,18 @@ namespace Dordario.Pomrie.Prints.Socket
 
         protected override bool CreatePrintControl()
         {
-            return false;
+            bool result = false;
+            try
+            {
+                WifiPrinterInfo printerInfo = (WifiPrinterInfo)_job.PrinterInfo;
+                _printControl = new SocketPrintControl();
+                result = _printControl.OpenDevice(printerInfo.IpAddress, printerInfo.Port);
+            }
+            catch
+            {
+                result = false;
+            }
+            return result;
         }
     }
 }
