@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Dordario.Pomrie.Tests
 {
+    [Collection("StampPrinter")]
     public class UsbPrintTests
     {
         /// <summary>
