@@ -76,7 +76,7 @@ namespace Dordario.Pomrie.Dialogs
 						printer.Mode = reply[39];
 						printer.MacAddress = string.Format("{0:X2}:{1:X2}:{2:X2}:{3:X2}:{4:X2}:{5:X2}", reply[40], reply[41], reply[42], reply[43], reply[44], reply[45]);
 
-						Invoke(new MethodInvoker(delegate
+						BeginInvoke(new MethodInvoker(delegate
 						{
 							string[] items = { printer.HostName, printer.IpAddress };
 							_printerListView.Items.Add(new ListViewItem(items));
