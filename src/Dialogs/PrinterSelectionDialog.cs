@@ -163,6 +163,9 @@ namespace Dordario.Pomrie.Dialogs
 		{
 			DebugUtility.Output();
 
+			// Ends a search still running, so its tick does not come after this dialog is closed.
+			PrinterSearchingDialog_SearchCancel(sender, e);
+
 			DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			Close();
 		}
