@@ -38,7 +38,8 @@ namespace Dordario.Pomrie.Dialogs
 			byte[] macAddress = new byte[6];
 			if(!printManager.GetWifiInfo(_wifiData) || !printManager.GetMacAddress(macAddress))
 			{
-				new CenteredMessageBox(this).Show("プリンターが見つかりません。", "pomrie", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				// Centred on the owner: this dialog is not placed yet while it loads.
+				new CenteredMessageBox(Owner ?? this).Show("プリンターが見つかりません。", "pomrie", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				DialogResult = DialogResult.Cancel;
 				Close();
 				return;
