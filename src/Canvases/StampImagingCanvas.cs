@@ -1367,7 +1367,7 @@ namespace Dordario.Pomrie.Canvases
                 // 表示中心を記憶させる
                 SetScrollPosition(_panel, xScrollPercent, yScrollPercent);
 
-                this.ResumeRedraw(); // Redrawのブロックを解除
+                this.ResumeRedraw(false); // Redrawのブロックを解除
                 
                 // 拡大縮小でカーソルが消えるので、最後にもう一度サイズ・形状
                 this.ChangeDisplayMode(_handDrawingMode);
