@@ -945,6 +945,8 @@ namespace Dordario.Pomrie.Canvases
             // picture box, which the drag handlers do on every move.
             if (invalidateScreen)
             {
+                // Under Mono, Parent.Refresh() does not reach the picture box nested in _panel.
+                _pictureBox.Invalidate();
                 this.Parent.Refresh();
             }
             else
@@ -1737,8 +1739,6 @@ namespace Dordario.Pomrie.Canvases
                 {
                     _layerManager.DeleteImageLayer(deleteLayer);
 
-                    _layerManagers.Add(_layerManager);
-
                     // 選択されているイメージ、テキストがなくなったら
                     bool editing = false;
                     foreach (LayerBase layer in _layerManager.Layers)
@@ -1762,7 +1762,9 @@ namespace Dordario.Pomrie.Canvases
                         }
                     }
 
-                    InvalidateScreen(true);
+                    // A clone goes into the history (after the redo tail is dropped), so later
+                    // edits do not change this snapshot.
+                    UpdateScreen(true);
                 }
             }
 

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dordario.Pomrie.Canvases;
+using Dordario.Pomrie.Controls;
+using Dordario.Pomrie.Layers;
+using Dordario.Pomrie.Panels.Edit;
+using Dordario.Pomrie.Types;
+using Dordario.Pomrie.Utilities;
+using Microsoft.VisualBasic.ApplicationServices;
+using Xunit;
+
+namespace Dordario.Pomrie.Tests
+{
+    /// <summary>
+    /// The freestyle stamp as the program joins it: home, the 30x30 size, the stamp editor, confirm.
+    /// </summary>
+    public class FreestyleTests : IDisposable
+    {
+        private class StartedApplication : MainApplication
+        {
+            public MainForm Start()
+            {
+                Assert.True(OnStartup(new StartupEventArgs(new ReadOnlyCollection<string>(new string[0]))));
+                OnCreateMainForm();
+                return (MainForm)MainForm;
+            }
+        }
+
+        private readonly MainForm _form = new StartedApplication().Start();
+        private readonly StampEditingPanel _editor;
+        private readonly StampImagingCanvas _canvas;
+        private readonly TextToolBox _textToolBox;
+
+        /// <summary>Opens the editor on a 30x30 stamp in text mode.</summary>
+        public FreestyleTests()
+        {
+            _form.Show();
+            Application.DoEvents();
+            Click(_form.CurrentEditPanel, "_freestyleButton");
+            Click(_form.CurrentEditPanel, "_size3030Button");
+            _editor = Assert.IsType<StampEditingPanel>(_form.CurrentEditPanel);
+            _canvas = (StampImagingCanvas)Find(_editor, "_stampImagingCanvas");
+            _textToolBox = (TextToolBox)Find(_editor, "_textToolBox");
+            Click(_editor, "_textButton");
+            _textToolBox.FontName = "IPAGothic";
+        }
+
+        public void Dispose()
+        {
+            _form.Close();
+        }
+
+        [Fact]
+        public void NextSavesTheStampAsLxcInTheSizeFolder()
+        {
+            string folder = Path.Combine(PathUtility.SaveDataPath, "30x30");
+            string[] before = Directory.GetFiles(folder, "*.lxc");
+            AddText("ABC", TextDirection.Horizontal);
+            _canvas.SelectedLayer = -1;
+            AddText("DE", TextDirection.Vertical);
+
+            Click(_editor, "_nextButton");
+            PreviewPanel preview = Assert.IsType<PreviewPanel>(_form.CurrentEditPanel);
+            Click(preview, "_nextButton");
+
+            string saved = Assert.Single(Directory.GetFiles(folder, "*.lxc").Except(before));
+            try
+            {
+                StampLayoutContainer container = new StampLayoutContainer();
+                Assert.True(container.Load(saved));
+                string name;
+                System.Drawing.Size size;
+                LayerManager manager;
+                container.GetStampLayout(out name, out size, out manager);
+                Assert.Equal(new System.Drawing.Size(240, 240), size);
+                Assert.Equal(new[] { "ABC", "DE" }, manager.Layers.Cast<TextLayer>().Select(l => l.TextParameter._DisplayedText));
+                Assert.True(((TextLayer)manager.Layers[1]).TextParameter._WriteUpToDown);
+            }
+            finally
+            {
+                File.Delete(saved);
+            }
+        }
+
+        [Fact]
+        public void UndoAfterTheDeleteKeyBringsTheLayerBack()
+        {
+            AddText("ABC", TextDirection.Horizontal);
+            _canvas.SelectedLayer = -1;
+            AddText("DE", TextDirection.Horizontal);
+            _canvas.SelectedLayer = 1;
+            typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(_canvas, new object[] { new PreviewKeyDownEventArgs(Keys.Delete) });
+            AddText("F", TextDirection.Horizontal);
+
+            Click(_editor, "_undoButton");
+            Assert.Equal(new[] { "ABC" }, Texts());
+            Click(_editor, "_undoButton");
+            Assert.Equal(new[] { "ABC", "DE" }, Texts());
+        }
+
+        private void AddText(string text, TextDirection direction)
+        {
+            _textToolBox.TextDirection = direction;
+            _textToolBox.Text = text;
+            Click(_textToolBox, "_addButton");
+        }
+
+        private string[] Texts()
+        {
+            return _canvas.Layers.Cast<TextLayer>().Select(l => l.TextParameter._DisplayedText).ToArray();
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true)[0];
+        }
+
+        private static void Click(Control parent, string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find(parent, name), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+    }
+}
