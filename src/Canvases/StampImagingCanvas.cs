@@ -1847,6 +1847,10 @@ namespace Dordario.Pomrie.Canvases
                         _layerManagers.Add(_layerManager);
                         _layerManager = _layerManager.Clone();
                     }
+                    // The clone, copied with the source's guide frame, becomes the only selected
+                    // layer, and the undo button follows the new snapshot.
+                    SelectedLayer = _layerManager.Layers.Count - 1;
+                    SendStatusChangedEvent();
                     InvalidateScreen(true);
                 }
             }
