@@ -302,7 +302,7 @@ namespace Dordario.Pomrie.Panels.Edit
             item.DropDownItems[(int)EditMenuItemIndex.Redo].Enabled = _stampImagingCanvas.IsRedoable;
 
             item.DropDownItems[(int)EditMenuItemIndex.Copy].Visible = true;
-            item.DropDownItems[(int)EditMenuItemIndex.Copy].Enabled = true;
+            item.DropDownItems[(int)EditMenuItemIndex.Copy].Enabled = copy;
 
             item.DropDownItems[(int)EditMenuItemIndex.Paste].Visible = true;
             item.DropDownItems[(int)EditMenuItemIndex.Paste].Enabled = paste;
