@@ -681,6 +681,20 @@ namespace Dordario.Pomrie.Canvases
         }
 
         /// <summary>
+        /// The canvases redraw through Parent.Refresh(). Mono's Invalidate(true) reaches only the
+        /// direct children, not the picture box inside the canvas as on Windows, so the canvas
+        /// passes its invalidation on to its own controls.
+        /// </summary>
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            foreach (Control control in this.Controls)
+            {
+                control.Invalidate(true);
+            }
+        }
+
+        /// <summary>
         /// 状態変更イベントを送出する
         /// </summary>
         protected void SendStatusChangedEvent()
