@@ -393,8 +393,6 @@ namespace Dordario.Pomrie.Canvases
                 _pictureBox.Invalidate();
                 return;
             }
-            // Under Mono, Parent.Refresh() does not reach the picture box nested in _panel.
-            _pictureBox.Invalidate();
             Parent.Refresh();
         }
 
