@@ -1,0 +1,142 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dordario.Pomrie.Configurations;
+using Dordario.Pomrie.Controls;
+using Dordario.Pomrie.Events;
+using Dordario.Pomrie.Extensions;
+using Dordario.Pomrie.Panels.Edit;
+using Dordario.Pomrie.Panels.Navigation;
+using Dordario.Pomrie.Types;
+using Dordario.Pomrie.Utilities;
+using Microsoft.VisualBasic.ApplicationServices;
+using Xunit;
+
+namespace Dordario.Pomrie.Tests
+{
+    /// <summary>
+    /// Confirm, save and finish, driven through the main window on the 30×30 mm stamp (240 px).
+    /// </summary>
+    public class ConfirmSaveTests : IDisposable
+    {
+        private class StartedApplication : MainApplication
+        {
+            public MainForm Start()
+            {
+                Assert.True(OnStartup(new StartupEventArgs(new ReadOnlyCollection<string>(new string[0]))));
+                OnCreateMainForm();
+                return (MainForm)MainForm;
+            }
+        }
+
+        private readonly MainForm _form = new StartedApplication().Start();
+        private readonly string _saveFolder;
+        private readonly string[] _savedBefore;
+
+        public ConfirmSaveTests()
+        {
+            ApplicationConfig.SelectStamp(240, 240, GraphicsUnit.Pixel);
+            _saveFolder = Path.Combine(PathUtility.SaveDataPath, ApplicationConfig.SelectedStamp.FolderName);
+            _savedBefore = Directory.GetFiles(_saveFolder);
+            _form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            foreach (string file in NewFiles())
+            {
+                File.Delete(file);
+            }
+            _form.Close();
+        }
+
+        [Fact]
+        public void ConfirmingAnEffectStampSavesPngWhoseTransparentPixelsAreOutsideTheStamp()
+        {
+            // a grey gradient; the stamp is the disc of radius 100 round the centre
+            EffectAdjustmentPacket packet = new EffectAdjustmentPacket
+            {
+                image = new byte[240 * 240],
+                imageAlfaChannel = new byte[240 * 240],
+                stampSize = new Size(240, 240),
+                displaySize = ApplicationConfig.SelectedStamp.DisplaySize,
+                editingEnable = true
+            };
+            for (int i = 0; i < packet.image.Length; i++)
+            {
+                packet.image[i] = (byte)(i % 240);
+                int x = i % 240 - 120, y = i / 240 - 120;
+                packet.imageAlfaChannel[i] = (byte)(x * x + y * y <= 100 * 100 ? 255 : 0);
+            }
+            Raise(_form.CurrentEditPanel, "OnStampCreationModeChanged", new StampCreationModeChangedEventArgs(StampCreationMode.ImageStamp));
+            Raise(_form.CurrentEditPanel, "OnNavigationPanelChanged", new NavigationPanelChangedEventArgs(NavigationPanelType.FromImage, 6));
+            Raise(_form.CurrentEditPanel, "OnEditPanelChanged", new EditPanelChangedEventArgs(EditPanelType.Preview, packet));
+            Application.DoEvents();
+
+            Click(_form.CurrentEditPanel, "_nextButton");
+
+            Assert.IsType<CompletedPanel>(_form.CurrentEditPanel);
+            string saved = Assert.Single(NewFiles());
+            Assert.Equal(".lxp", Path.GetExtension(saved));
+            using (Bitmap png = new Bitmap(new MemoryStream(File.ReadAllBytes(saved))))
+            {
+                Assert.Equal(ImageFormat.Png, png.RawFormat);
+                for (int i = 0; i < packet.image.Length; i += 7)
+                {
+                    Color pixel = png.GetPixel(i % 240, i / 240);
+                    Assert.Equal(packet.imageAlfaChannel[i], pixel.A);
+                    Assert.Equal(packet.image[i], pixel.R);
+                }
+            }
+        }
+
+        [Fact]
+        public void OneBitBmpOfAStampSizeGoesToConfirmThroughItsOwnNavigation()
+        {
+            string bmp = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bmp");
+            using (Bitmap mono = new Bitmap(240, 240, PixelFormat.Format1bppIndexed))
+            {
+                mono.Save(bmp, ImageFormat.Bmp);
+            }
+            Click(_form.CurrentEditPanel, "_pictureButton");
+            ListView list = _form.CurrentEditPanel.GetDescendantControls().OfType<ListView>().First(l => l.Visible);
+            list.Items.Add(new ListViewItem("mono") { Tag = bmp }).Selected = true;
+
+            // the import question is answered OK by the timer
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != _form).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                answer.Start();
+                Click(_form.CurrentEditPanel, "_nextButton");
+            }
+            File.Delete(bmp);
+
+            Assert.IsType<SavedStampMonoImportPanel>(_form.NavigationPanel);
+            Assert.True(((ImageRadioButton)_form.NavigationPanel.Controls.Find("_button2", true)[0]).Checked);
+            Assert.IsType<StampEditingMonoImportPacket>(Assert.IsType<PreviewPanel>(_form.CurrentEditPanel).Data);
+            Assert.Equal(StampCreationMode.ImageStamp, _form.StampCreationMode);
+        }
+
+        private string[] NewFiles()
+        {
+            return Directory.GetFiles(_saveFolder).Except(_savedBefore).ToArray();
+        }
+
+        private static void Raise(object panel, string method, EventArgs e)
+        {
+            typeof(Panels.PanelBase).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { e });
+        }
+
+        private static void Click(Control panel, string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+    }
+}
