@@ -620,7 +620,7 @@ namespace Dordario.Pomrie.Panels.Edit
                         if (!result)
                         {
                             CenteredMessageBox message = new CenteredMessageBox(this.ParentForm);
-                            string NotEnoughSpace = "Cannot save stamp data. Insufficient free space to write the data.\r\nIncrease the available space and then save the data.";
+                            string NotEnoughSpace = "スタンプデータを保存できません。\r\n書き込むための空き容量が足りません。\r\n空き容量を増やしてから保存してください";
                             message.Show(NotEnoughSpace, "pomrie", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
@@ -727,8 +727,8 @@ namespace Dordario.Pomrie.Panels.Edit
             if (!result)
             {
                 CenteredMessageBox message = new CenteredMessageBox(this.ParentForm);
-                string NotEnoughSpace = "Cannot save stamp data.\r\nInsufficient free space to write the data. \r\nIncrease the available space and then save the data.";
-                message.Show(NotEnoughSpace, "Stamp Maker", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                string NotEnoughSpace = "スタンプデータを保存できません。\r\n書き込むための空き容量が足りません。\r\n空き容量を増やしてから保存してください";
+                message.Show(NotEnoughSpace, "pomrie", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
