@@ -87,6 +87,14 @@ namespace Dordario.Pomrie.Panels.Edit
             thread.Start();
         }
 
+        /// <summary>
+        /// サムネイルにする画像を読みます。読めないファイルは null です。
+        /// </summary>
+        protected virtual Image LoadThumbnailImage(string path)
+        {
+            return ImageUtility.LoadFile(path);
+        }
+
         #endregion
 
         #region Private メソッド
@@ -127,7 +135,7 @@ namespace Dordario.Pomrie.Panels.Edit
         /// <summary>
         /// フォルダーは簡単なフォルダーの絵、画像は縦横比を保って縮小した絵、読めないファイルは null です。
         /// </summary>
-        private static Image MakeThumbnail(string path)
+        private Image MakeThumbnail(string path)
         {
             Bitmap thumbnail = new Bitmap(ThumbnailSize.Width, ThumbnailSize.Height);
             using (Graphics g = Graphics.FromImage(thumbnail))
@@ -139,7 +147,7 @@ namespace Dordario.Pomrie.Panels.Edit
                     return thumbnail;
                 }
 
-                using (Image image = ImageUtility.LoadFile(path))
+                using (Image image = LoadThumbnailImage(path))
                 {
                     if (image == null)
                     {
