@@ -169,12 +169,13 @@ namespace Dordario.Pomrie.Panels.Edit
         }
 
         /// <summary>
-        /// .cxl と .lxc はスタンプの絵をサムネイルにする
+        /// .cxl と .lxc はスタンプの絵をサムネイルにする。文字の描画は Mono の GDI+ で
+        /// 画面の描画と並ぶとヒープを壊すので、絵は UI スレッドで作る
         /// </summary>
         protected override Image LoadThumbnailImage(string path)
         {
             StampLayoutContainer container = LoadLayout(path);
-            return (container == null) ? base.LoadThumbnailImage(path) : container.GetStampImage();
+            return (container == null) ? base.LoadThumbnailImage(path) : (Image)Invoke(new Func<Image>(container.GetStampImage));
         }
 
         #endregion
