@@ -73,10 +73,10 @@ namespace Dordario.Pomrie.Tests
         public void TraceEnclosingNothingTakesTheRetryPath()
         {
             // a line right across the frame splits it but encloses nothing; the message box it
-            // brings up is closed by the timer
+            // brings up (owned by the form) is closed by the timer
             using (Timer closer = new Timer { Interval = 200 })
             {
-                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != _form).ToList().ForEach(f => f.Close());
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Owner == _form).ToList().ForEach(f => f.Close());
                 closer.Start();
                 Assert.Null(CutOut(new[] { new PointF(-200, 0), new PointF(200, 0) }));
             }
