@@ -327,7 +327,7 @@ namespace Dordario.Pomrie.Canvases
                         {
                             if (IsDrawable(endPoint, endPoint))
                             {
-                                ImageUtility.DrawSmoothLine(g, beginPoint, endPoint, _strokeThickness, _drawBrush, offset, magnification);
+                                ImageUtility.DrawSmoothLine(g, beginPoint, endPoint, stroke.StrokeThickness, _drawBrush, offset, magnification);
                                 beginPoint = endPoint;
                                 useLine = false;
                             }
@@ -366,7 +366,7 @@ namespace Dordario.Pomrie.Canvases
                                 }
                                 else
                                 {
-                                    ImageUtility.DrawSmoothLine(g, beginPoint, overPoint, _strokeThickness, _drawBrush, offset, magnification);
+                                    ImageUtility.DrawSmoothLine(g, beginPoint, overPoint, stroke.StrokeThickness, _drawBrush, offset, magnification);
                                 }
                                 beginPoint = overPoint;
                                 useLine = true;
@@ -631,8 +631,8 @@ namespace Dordario.Pomrie.Canvases
                     MouseDownProcessing(e, false, 0, _drawBrush, _pictureBox.Size);
                     InvalidateScreen(false);
 
-                    // Only Shift alone counts. Thickness is not stored per stroke, so switching it
-                    // changes the width of every stroke drawn and of the mask made later.
+                    // Only Shift alone counts. The width chosen here is stored with the new stroke,
+                    // so each stroke keeps its own width on screen and in the mask.
                     if (ModifierKeys == Keys.Shift)
                     {
                         if (_strokeThickness == _strokeThicknessSmall)
@@ -649,6 +649,7 @@ namespace Dordario.Pomrie.Canvases
                             _pictureBox.Cursor = _roundMouseIcon.MakeRoundCursor((int)(_strokeThickness * PresentMagnification));
                         }
                     }
+                    HandStrokes.Strokes[HandStrokes.Strokes.Count - 1].StrokeThickness = _strokeThickness;
                     _mouseDown = true;
                     _mouseMoveTimer = 0;
                 }

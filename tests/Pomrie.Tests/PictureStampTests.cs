@@ -107,7 +107,7 @@ namespace Dordario.Pomrie.Tests
             };
             if (trace != null)
             {
-                HandDrawStroke stroke = new HandDrawStroke();
+                HandDrawStroke stroke = new HandDrawStroke { StrokeThickness = 10 };
                 foreach (PointF point in trace)
                 {
                     stroke.AddStroke(point, Brushes.Red);
