@@ -48,11 +48,11 @@ namespace Dordario.Pomrie.Dialogs
 			// 
 			// PrinterSearchingDialog
 			// 
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.ClientSize = new System.Drawing.Size(284, 74);
 			this.ControlBox = false;
 			this.Controls.Add(this._label);
 			this.Controls.Add(this._cancelButton);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "PrinterSearchingDialog";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
