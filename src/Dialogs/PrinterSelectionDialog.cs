@@ -76,7 +76,7 @@ namespace Dordario.Pomrie.Dialogs
 						printer.Mode = reply[39];
 						printer.MacAddress = string.Format("{0:X2}:{1:X2}:{2:X2}:{3:X2}:{4:X2}:{5:X2}", reply[40], reply[41], reply[42], reply[43], reply[44], reply[45]);
 
-						Invoke(new MethodInvoker(delegate
+						BeginInvoke(new MethodInvoker(delegate
 						{
 							string[] items = { printer.HostName, printer.IpAddress };
 							_printerListView.Items.Add(new ListViewItem(items));
@@ -119,7 +119,9 @@ namespace Dordario.Pomrie.Dialogs
 
 				byte[] data = Encoding.ASCII.GetBytes("MEP r3");
 
-				_udpClient.Send(data, data.Length, "255.255.255.255", 49167);
+				// POMRIE_PRINTER_SEARCH_ADDRESS, when set, replaces the broadcast address (127.0.0.1:
+				// the printer stand-in on this machine).
+				_udpClient.Send(data, data.Length, Environment.GetEnvironmentVariable("POMRIE_PRINTER_SEARCH_ADDRESS") ?? "255.255.255.255", 49167);
 
 				_udpClient.BeginReceive(new AsyncCallback(ReceiveCallback), null);
 			}
@@ -160,6 +162,9 @@ namespace Dordario.Pomrie.Dialogs
 		private void CancelButton_Click(object sender, EventArgs e)
 		{
 			DebugUtility.Output();
+
+			// Ends a search still running, so its tick does not come after this dialog is closed.
+			PrinterSearchingDialog_SearchCancel(sender, e);
 
 			DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			Close();
