@@ -209,9 +209,6 @@ namespace Dordario.Pomrie.Canvases
 					g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 					DrawDisplayedImage(g, imageSize);
 				}
-				// Mono's Refresh invalidates only the direct children, so the picture box inside
-				// _panel is invalidated itself.
-				_pictureBox.Invalidate();
 
 				// ReduceAndExpand passes false because it refreshes Parent itself after redraw
 				// resumes.
