@@ -1,0 +1,130 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dordario.Pomrie.Configurations;
+using Dordario.Pomrie.Controls;
+using Dordario.Pomrie.Extensions;
+using Dordario.Pomrie.Layers;
+using Dordario.Pomrie.Panels.Edit;
+using Dordario.Pomrie.Panels.Navigation;
+using Dordario.Pomrie.Types;
+using Dordario.Pomrie.Utilities;
+using Microsoft.VisualBasic.ApplicationServices;
+using Xunit;
+
+namespace Dordario.Pomrie.Tests
+{
+    /// <summary>
+    /// Basic and downloaded stamps, from the home screen on the 30×30 mm stamp.
+    /// </summary>
+    public class StampSelectionTests : IDisposable
+    {
+        private class StartedApplication : MainApplication
+        {
+            public MainForm Start()
+            {
+                Assert.True(OnStartup(new StartupEventArgs(new ReadOnlyCollection<string>(new string[0]))));
+                OnCreateMainForm();
+                return (MainForm)MainForm;
+            }
+        }
+
+        private readonly MainForm _form = new StartedApplication().Start();
+        private readonly string _saveFolder;
+        private readonly string[] _savedBefore;
+
+        public StampSelectionTests()
+        {
+            ApplicationConfig.SelectStamp(240, 240, GraphicsUnit.Pixel);
+            _saveFolder = Path.Combine(PathUtility.SaveDataPath, "30x30");
+            _savedBefore = Directory.GetFiles(_saveFolder);
+            _form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            foreach (string file in Directory.GetFiles(_saveFolder).Except(_savedBefore))
+            {
+                File.Delete(file);
+            }
+            _form.Close();
+        }
+
+        [Fact]
+        public void TextDesignOpensTextEditingWithItsLinesAndTheRetypedLineIsSaved()
+        {
+            Click(_form.CurrentEditPanel, "_basicButton");
+            Choose("thanks.cxl");
+
+            Assert.IsType<TextEditingPanel>(_form.CurrentEditPanel);
+            Assert.IsType<SimpleWithTextEditPanel>(_form.NavigationPanel);
+            Assert.Equal(StampCreationMode.BasicStampWithTextEdit, _form.StampCreationMode);
+            InputToolBox input = (InputToolBox)_form.CurrentEditPanel.Controls.Find("_textInputToolBox", true)[0];
+            Assert.Equal(new[] { "ありがとう", "Dordario" }, input.Texts.Take(2));
+
+            _form.CurrentEditPanel.Controls.Find("_textBox2", true)[0].Text = "Pomrie";
+            Click(_form.CurrentEditPanel, "_nextButton");
+            Assert.IsType<PreviewPanel>(_form.CurrentEditPanel);
+            Click(_form.CurrentEditPanel, "_nextButton");
+
+            Assert.IsType<CompletedPanel>(_form.CurrentEditPanel);
+            string saved = Assert.Single(Directory.GetFiles(_saveFolder).Except(_savedBefore));
+            Assert.Equal(".cxl", Path.GetExtension(saved));
+            StampLayoutContainer container = new StampLayoutContainer();
+            Assert.True(container.Load(saved));
+            string name;
+            Size size;
+            LayerManager layers;
+            container.GetStampLayout(out name, out size, out layers);
+            Assert.Equal(new[] { "ありがとう", "Pomrie" }, layers.Layers.OfType<TextLayer>().Select(l => l.TextParameter._DisplayedText));
+        }
+
+        [Fact]
+        public void DownloadedStampListsThePackagesDesignsOfTheSizeOnly()
+        {
+            string package = Path.Combine(PathUtility.DownloadDataPath, "test-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(package, "30x30", "Stamp"));
+            Directory.CreateDirectory(Path.Combine(package, "15x15", "Stamp"));
+            File.Copy(Path.Combine(PathUtility.BasicDataPath, "30x30", "Stamp", "star.png"), Path.Combine(package, "30x30", "Stamp", "mine.png"));
+            File.Copy(Path.Combine(PathUtility.BasicDataPath, "15x15", "Stamp", "star.png"), Path.Combine(package, "15x15", "Stamp", "small.png"));
+            try
+            {
+                Click(_form.CurrentEditPanel, "_downloadButton");
+                Assert.Equal(new[] { "mine.png" }, List().Items.Cast<ListViewItem>().Select(i => i.Text).Where(t => t == "mine.png" || t == "small.png" || t == "star.png"));
+
+                Choose("mine.png");
+                Assert.IsType<SimplePanel>(_form.NavigationPanel);
+                DataPacketBase packet = (DataPacketBase)Assert.IsType<PreviewPanel>(_form.CurrentEditPanel).Data;
+                Assert.False(packet.editingEnable);
+                Assert.Equal(0, packet.image[120 * 240 + 120]);   // the star's centre is ink
+                Assert.Equal(255, packet.image[2 * 240 + 2]);     // transparent corner is paper
+            }
+            finally
+            {
+                Directory.Delete(package, true);
+            }
+        }
+
+        private ListView List()
+        {
+            return _form.CurrentEditPanel.GetDescendantControls().OfType<ListView>().First();
+        }
+
+        private void Choose(string name)
+        {
+            List().Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
+            Click(_form.CurrentEditPanel, "_nextButton");
+        }
+
+        private static void Click(Control panel, string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+    }
+}
