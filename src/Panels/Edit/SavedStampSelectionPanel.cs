@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Events;
 using Dordario.Pomrie.Types;
@@ -46,7 +47,7 @@ namespace Dordario.Pomrie.Panels.Edit
 
         /// <summary>
         /// .lxc はスタンプ編集、.cxl は文字入れのパケット（編集でき、確認では保存しない）、
-        /// .lxp は確認だけのパケットで確認画面へ進む。読めなければ false
+        /// .lxp は取り込んだ絵のパケット（編集でスタンプ編集へ）で確認画面へ進む。読めなければ false
         /// </summary>
         protected override bool OpenStamp(string path, StampInfo stamp)
         {
@@ -54,12 +55,19 @@ namespace Dordario.Pomrie.Panels.Edit
             StampLayoutContainer container = LoadLayout(path);
             if (container == null)
             {
-                // .lxp（PNG）
-                packet = CreatePicturePacket(path, stamp);
-                if (packet == null)
+                // .lxp（PNG）は取り込んだ絵として渡し、編集でスタンプ編集へ進める（確認では保存しない）
+                DataPacketBase picture = CreatePicturePacket(path, stamp);
+                if (picture == null)
                 {
                     return false;
                 }
+                StampEditingMonoImportPacket monoImportPacket = new StampEditingMonoImportPacket();
+                monoImportPacket.image = picture.image;
+                monoImportPacket.imageAlfaChannel = Enumerable.Repeat((byte)255, picture.image.Length).ToArray();
+                monoImportPacket.stampSize = picture.stampSize;
+                monoImportPacket.displaySize = picture.displaySize;
+                monoImportPacket.editingEnable = true;
+                packet = monoImportPacket;
             }
             else
             {
