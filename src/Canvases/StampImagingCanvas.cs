@@ -945,8 +945,6 @@ namespace Dordario.Pomrie.Canvases
             // picture box, which the drag handlers do on every move.
             if (invalidateScreen)
             {
-                // Under Mono, Parent.Refresh() does not reach the picture box nested in _panel.
-                _pictureBox.Invalidate();
                 this.Parent.Refresh();
             }
             else
