@@ -1,4 +1,4 @@
-using System.IO;
+using System.Linq;
 
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Utilities;
@@ -44,8 +44,7 @@ namespace Dordario.Pomrie.Panels.Edit
             {
                 return new string[0];
             }
-            string root = (index == 0) ? PathUtility.BasicDataPath : PathUtility.DownloadDataPath;
-            return PathUtility.GetFiles(Path.Combine(root, ApplicationConfig.SelectedStamp.FolderName, "Frame"), ImageExtensions);
+            return GetCategoryFiles(index, ApplicationConfig.SelectedStamp.FolderName, "Frame").ToArray();
         }
 
         #endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 using Dordario.Pomrie.Events;
@@ -82,17 +83,21 @@ namespace Dordario.Pomrie.Panels.Edit
             List<string> files = new List<string>();
             foreach (string folderName in Define.StampSizeFolderNames)
             {
-                if (index == 2)
-                {
-                    files.AddRange(PathUtility.GetFiles(Path.Combine(PathUtility.SaveDataPath, folderName), ".lxp"));
-                }
-                else
-                {
-                    string root = (index == 0) ? PathUtility.BasicDataPath : PathUtility.DownloadDataPath;
-                    files.AddRange(PathUtility.GetFiles(Path.Combine(root, folderName, "Item"), ImageExtensions));
-                }
+                files.AddRange((index == 2)
+                    ? PathUtility.GetFiles(Path.Combine(PathUtility.SaveDataPath, folderName), ".lxp")
+                    : GetCategoryFiles(index, folderName, "Item"));
             }
             return files.ToArray();
+        }
+
+        /// <summary>
+        /// 基本 (Basic\サイズ\category) またはダウンロード (Download\パッケージ\サイズ\category) の画像
+        /// </summary>
+        /// <param name="index">0 基本、1 ダウンロード</param>
+        protected static IEnumerable<string> GetCategoryFiles(int index, string folderName, string category)
+        {
+            string[] roots = (index == 0) ? new string[] { PathUtility.BasicDataPath } : PathUtility.GetDirectories(PathUtility.DownloadDataPath);
+            return roots.SelectMany(root => PathUtility.GetFiles(Path.Combine(root, folderName, category), ImageExtensions));
         }
 
         /// <summary>
