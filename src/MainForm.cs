@@ -48,12 +48,6 @@ namespace Dordario.Pomrie
             get { return _editPanels.Count > 0 ? _editPanels[_editPanels.Count - 1] : null; }
         }
 
-        /// <summary>現在のナビゲーションパネル</summary>
-        public NavigationPanelBase NavigationPanel
-        {
-            get { return _navigationPanel; }
-        }
-
         #endregion
 
         #region メソッド

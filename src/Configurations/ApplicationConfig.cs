@@ -132,12 +132,11 @@ namespace Dordario.Pomrie.Configurations
         /// </summary>
         /// <param name="width">幅</param>
         /// <param name="height">高さ</param>
-        /// <param name="unit">単位(Pixel:StampSize、Millimeter:Size)</param>
+        /// <param name="unit">単位(呼び出し元はPixelだけを渡し、StampSizeと比べる)</param>
         /// <returns>選択したスタンプ。一致するものがなければnull(選択は変わらない)</returns>
         public static StampInfo SelectStamp(int width, int height, GraphicsUnit unit)
         {
-            List<StampInfo> list = SelectedPrinter.StampInfoList;
-            int index = list.FindIndex(s => (unit == GraphicsUnit.Millimeter ? s.Size : s.StampSize) == new Size(width, height));
+            int index = SelectedPrinter.StampInfoList.FindIndex(s => s.StampSize == new Size(width, height));
             return index < 0 ? null : SelectStamp(index);
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -14,7 +13,6 @@ using Dordario.Pomrie.Panels.Edit;
 using Dordario.Pomrie.Panels.Navigation;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
-using Microsoft.VisualBasic.ApplicationServices;
 using Xunit;
 
 namespace Dordario.Pomrie.Tests
@@ -24,16 +22,6 @@ namespace Dordario.Pomrie.Tests
     /// </summary>
     public class ConfirmSaveTests : IDisposable
     {
-        private class StartedApplication : MainApplication
-        {
-            public MainForm Start()
-            {
-                Assert.True(OnStartup(new StartupEventArgs(new ReadOnlyCollection<string>(new string[0]))));
-                OnCreateMainForm();
-                return (MainForm)MainForm;
-            }
-        }
-
         private readonly MainForm _form = new StartedApplication().Start();
         private readonly string _saveFolder;
         private readonly string[] _savedBefore;
@@ -79,7 +67,7 @@ namespace Dordario.Pomrie.Tests
             Raise(_form.CurrentEditPanel, "OnEditPanelChanged", new EditPanelChangedEventArgs(EditPanelType.Preview, packet));
             Application.DoEvents();
 
-            Click(_form.CurrentEditPanel, "_nextButton");
+            Ui.Click(_form.CurrentEditPanel, "_nextButton");
 
             Assert.IsType<CompletedPanel>(_form.CurrentEditPanel);
             string saved = Assert.Single(NewFiles());
@@ -104,7 +92,7 @@ namespace Dordario.Pomrie.Tests
             {
                 mono.Save(bmp, ImageFormat.Bmp);
             }
-            Click(_form.CurrentEditPanel, "_pictureButton");
+            Ui.Click(_form.CurrentEditPanel, "_pictureButton");
             ListView list = _form.CurrentEditPanel.GetDescendantControls().OfType<ListView>().First(l => l.Visible);
             list.Items.Add(new ListViewItem("mono") { Tag = bmp }).Selected = true;
 
@@ -113,12 +101,12 @@ namespace Dordario.Pomrie.Tests
             {
                 answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != _form).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
                 answer.Start();
-                Click(_form.CurrentEditPanel, "_nextButton");
+                Ui.Click(_form.CurrentEditPanel, "_nextButton");
             }
             File.Delete(bmp);
 
-            Assert.IsType<SavedStampMonoImportPanel>(_form.NavigationPanel);
-            Assert.True(((ImageRadioButton)_form.NavigationPanel.Controls.Find("_button2", true)[0]).Checked);
+            Assert.IsType<SavedStampMonoImportPanel>(Ui.Navigation(_form));
+            Assert.True(((ImageRadioButton)Ui.Navigation(_form).Controls.Find("_button2", true)[0]).Checked);
             Assert.IsType<StampEditingMonoImportPacket>(Assert.IsType<PreviewPanel>(_form.CurrentEditPanel).Data);
             Assert.Equal(StampCreationMode.ImageStamp, _form.StampCreationMode);
         }
@@ -133,10 +121,5 @@ namespace Dordario.Pomrie.Tests
             typeof(Panels.PanelBase).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { e });
         }
 
-        private static void Click(Control panel, string name)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,7 +9,6 @@ using Dordario.Pomrie.Layers;
 using Dordario.Pomrie.Panels.Edit;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
-using Microsoft.VisualBasic.ApplicationServices;
 using Xunit;
 
 namespace Dordario.Pomrie.Tests
@@ -20,16 +18,6 @@ namespace Dordario.Pomrie.Tests
     /// </summary>
     public class FreestyleTests : IDisposable
     {
-        private class StartedApplication : MainApplication
-        {
-            public MainForm Start()
-            {
-                Assert.True(OnStartup(new StartupEventArgs(new ReadOnlyCollection<string>(new string[0]))));
-                OnCreateMainForm();
-                return (MainForm)MainForm;
-            }
-        }
-
         private readonly MainForm _form = new StartedApplication().Start();
         private readonly StampEditingPanel _editor;
         private readonly StampImagingCanvas _canvas;
@@ -40,12 +28,12 @@ namespace Dordario.Pomrie.Tests
         {
             _form.Show();
             Application.DoEvents();
-            Click(_form.CurrentEditPanel, "_freestyleButton");
-            Click(_form.CurrentEditPanel, "_size3030Button");
+            Ui.Click(_form.CurrentEditPanel, "_freestyleButton");
+            Ui.Click(_form.CurrentEditPanel, "_size3030Button");
             _editor = Assert.IsType<StampEditingPanel>(_form.CurrentEditPanel);
             _canvas = (StampImagingCanvas)Find(_editor, "_stampImagingCanvas");
             _textToolBox = (TextToolBox)Find(_editor, "_textToolBox");
-            Click(_editor, "_textButton");
+            Ui.Click(_editor, "_textButton");
             _textToolBox.FontName = "IPAGothic";
         }
 
@@ -63,9 +51,9 @@ namespace Dordario.Pomrie.Tests
             _canvas.SelectedLayer = -1;
             AddText("DE", TextDirection.Vertical);
 
-            Click(_editor, "_nextButton");
+            Ui.Click(_editor, "_nextButton");
             PreviewPanel preview = Assert.IsType<PreviewPanel>(_form.CurrentEditPanel);
-            Click(preview, "_nextButton");
+            Ui.Click(preview, "_nextButton");
 
             string saved = Assert.Single(Directory.GetFiles(folder, "*.lxc").Except(before));
             try
@@ -97,9 +85,9 @@ namespace Dordario.Pomrie.Tests
                 .Invoke(_canvas, new object[] { new PreviewKeyDownEventArgs(Keys.Delete) });
             AddText("F", TextDirection.Horizontal);
 
-            Click(_editor, "_undoButton");
+            Ui.Click(_editor, "_undoButton");
             Assert.Equal(new[] { "ABC" }, Texts());
-            Click(_editor, "_undoButton");
+            Ui.Click(_editor, "_undoButton");
             Assert.Equal(new[] { "ABC", "DE" }, Texts());
         }
 
@@ -107,7 +95,7 @@ namespace Dordario.Pomrie.Tests
         {
             _textToolBox.TextDirection = direction;
             _textToolBox.Text = text;
-            Click(_textToolBox, "_addButton");
+            Ui.Click(_textToolBox, "_addButton");
         }
 
         private string[] Texts()
@@ -120,10 +108,5 @@ namespace Dordario.Pomrie.Tests
             return parent.Controls.Find(name, true)[0];
         }
 
-        private static void Click(Control parent, string name)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find(parent, name), new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
     }
 }

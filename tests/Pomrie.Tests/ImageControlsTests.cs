@@ -11,10 +11,6 @@ namespace Dordario.Pomrie.Tests
 {
     public class ImageControlsTests
     {
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
 
         [Fact]
         public void CheckingAnImageRadioButtonUnchecksItsSiblings()
@@ -24,7 +20,7 @@ namespace Dordario.Pomrie.Tests
             panel.Controls.AddRange(buttons);
 
             buttons[0].Checked = true;
-            Click(buttons[1]);
+            Ui.Click(buttons[1]);
             Assert.Equal(new[] { false, true, false }, buttons.Select(b => b.Checked));
 
             buttons[2].Checked = true;
@@ -38,7 +34,7 @@ namespace Dordario.Pomrie.Tests
             bool? seen = null;
             button.Click += (s, e) => seen = button.Checked;
 
-            Click(button);
+            Ui.Click(button);
 
             Assert.True(seen);
         }

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.ObjectModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dordario.Pomrie.Canvases;
 using Dordario.Pomrie.Configurations;
@@ -13,7 +11,6 @@ using Dordario.Pomrie.Panels.Edit;
 using Dordario.Pomrie.Panels.Navigation;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
-using Microsoft.VisualBasic.ApplicationServices;
 using Xunit;
 
 namespace Dordario.Pomrie.Tests
@@ -23,16 +20,6 @@ namespace Dordario.Pomrie.Tests
     /// </summary>
     public class SavedStampTests : IDisposable
     {
-        private class StartedApplication : MainApplication
-        {
-            public MainForm Start()
-            {
-                Assert.True(OnStartup(new StartupEventArgs(new ReadOnlyCollection<string>(new string[0]))));
-                OnCreateMainForm();
-                return (MainForm)MainForm;
-            }
-        }
-
         private readonly MainForm _form = new StartedApplication().Start();
         private readonly string _saveFolder = Path.Combine(PathUtility.SaveDataPath, "30x30");
         private readonly string[] _savedBefore;
@@ -67,10 +54,10 @@ namespace Dordario.Pomrie.Tests
 
             _form.Show();
             Application.DoEvents();
-            Click(_form.CurrentEditPanel, "_savedButton");
+            Ui.Click(_form.CurrentEditPanel, "_savedButton");
             ListView list = _form.CurrentEditPanel.GetDescendantControls().OfType<ListView>().First();
             list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == _stamp).Selected = true;
-            Click(_form.CurrentEditPanel, "_nextButton");
+            Ui.Click(_form.CurrentEditPanel, "_nextButton");
         }
 
         public void Dispose()
@@ -85,15 +72,15 @@ namespace Dordario.Pomrie.Tests
         [Fact]
         public void ReopenedStampReachesPreviewWithItsLayersAndEditOpensThemInTheStampEditor()
         {
-            Assert.IsType<SavedStampPanel>(_form.NavigationPanel);
+            Assert.IsType<SavedStampPanel>(Ui.Navigation(_form));
             StampEditingPacket packet = Assert.IsType<StampEditingPacket>(Assert.IsType<PreviewPanel>(_form.CurrentEditPanel).Data);
             Assert.True(packet.editingEnable);
             Assert.Equal(0, packet.image[70 * 240 + 70]);   // inside the square
             Assert.Equal(new[] { typeof(ImageLayer), typeof(TextLayer) }, Layers(packet.container).Select(l => l.GetType()));
 
-            Click(_form.CurrentEditPanel, "_editButton");
+            Ui.Click(_form.CurrentEditPanel, "_editButton");
 
-            Assert.IsType<SavedStampWithStampEditPanel>(_form.NavigationPanel);
+            Assert.IsType<SavedStampWithStampEditPanel>(Ui.Navigation(_form));
             StampImagingCanvas canvas = Assert.IsType<StampEditingPanel>(_form.CurrentEditPanel).GetDescendantControls().OfType<StampImagingCanvas>().First();
             Assert.Equal(new[] { typeof(ImageLayer), typeof(TextLayer) }, canvas.LayerManager.Layers.Select(l => l.GetType()));
             Assert.Equal("Saved", ((TextLayer)canvas.LayerManager.Layers[1]).TextParameter._DisplayedText);
@@ -102,7 +89,7 @@ namespace Dordario.Pomrie.Tests
         [Fact]
         public void ConfirmingAReopenedStampWritesNoSecondCopy()
         {
-            Click(_form.CurrentEditPanel, "_nextButton");
+            Ui.Click(_form.CurrentEditPanel, "_nextButton");
 
             Assert.IsType<CompletedPanel>(_form.CurrentEditPanel);
             Assert.Empty(Directory.GetFiles(_saveFolder).Except(_savedBefore));
@@ -117,10 +104,5 @@ namespace Dordario.Pomrie.Tests
             return layers.Layers;
         }
 
-        private static void Click(Control panel, string name)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
     }
 }

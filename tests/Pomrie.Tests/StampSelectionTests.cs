@@ -1,9 +1,7 @@
 using System;
-using System.Collections.ObjectModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Controls;
@@ -13,7 +11,6 @@ using Dordario.Pomrie.Panels.Edit;
 using Dordario.Pomrie.Panels.Navigation;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
-using Microsoft.VisualBasic.ApplicationServices;
 using Xunit;
 
 namespace Dordario.Pomrie.Tests
@@ -23,16 +20,6 @@ namespace Dordario.Pomrie.Tests
     /// </summary>
     public class StampSelectionTests : IDisposable
     {
-        private class StartedApplication : MainApplication
-        {
-            public MainForm Start()
-            {
-                Assert.True(OnStartup(new StartupEventArgs(new ReadOnlyCollection<string>(new string[0]))));
-                OnCreateMainForm();
-                return (MainForm)MainForm;
-            }
-        }
-
         private readonly MainForm _form = new StartedApplication().Start();
         private readonly string _saveFolder;
         private readonly string[] _savedBefore;
@@ -58,19 +45,19 @@ namespace Dordario.Pomrie.Tests
         [Fact]
         public void TextDesignOpensTextEditingWithItsLinesAndTheRetypedLineIsSaved()
         {
-            Click(_form.CurrentEditPanel, "_basicButton");
+            Ui.Click(_form.CurrentEditPanel, "_basicButton");
             Choose("thanks.cxl");
 
             Assert.IsType<TextEditingPanel>(_form.CurrentEditPanel);
-            Assert.IsType<SimpleWithTextEditPanel>(_form.NavigationPanel);
+            Assert.IsType<SimpleWithTextEditPanel>(Ui.Navigation(_form));
             Assert.Equal(StampCreationMode.BasicStampWithTextEdit, _form.StampCreationMode);
             InputToolBox input = (InputToolBox)_form.CurrentEditPanel.Controls.Find("_textInputToolBox", true)[0];
             Assert.Equal(new[] { "ありがとう", "Dordario" }, input.Texts.Take(2));
 
             _form.CurrentEditPanel.Controls.Find("_textBox2", true)[0].Text = "Pomrie";
-            Click(_form.CurrentEditPanel, "_nextButton");
+            Ui.Click(_form.CurrentEditPanel, "_nextButton");
             Assert.IsType<PreviewPanel>(_form.CurrentEditPanel);
-            Click(_form.CurrentEditPanel, "_nextButton");
+            Ui.Click(_form.CurrentEditPanel, "_nextButton");
 
             Assert.IsType<CompletedPanel>(_form.CurrentEditPanel);
             string saved = Assert.Single(Directory.GetFiles(_saveFolder).Except(_savedBefore));
@@ -94,11 +81,11 @@ namespace Dordario.Pomrie.Tests
             File.Copy(Path.Combine(PathUtility.BasicDataPath, "15x15", "Stamp", "star.png"), Path.Combine(package, "15x15", "Stamp", "small.png"));
             try
             {
-                Click(_form.CurrentEditPanel, "_downloadButton");
+                Ui.Click(_form.CurrentEditPanel, "_downloadButton");
                 Assert.Equal(new[] { "mine.png" }, List().Items.Cast<ListViewItem>().Select(i => i.Text).Where(t => t == "mine.png" || t == "small.png" || t == "star.png"));
 
                 Choose("mine.png");
-                Assert.IsType<SimplePanel>(_form.NavigationPanel);
+                Assert.IsType<SimplePanel>(Ui.Navigation(_form));
                 DataPacketBase packet = (DataPacketBase)Assert.IsType<PreviewPanel>(_form.CurrentEditPanel).Data;
                 Assert.False(packet.editingEnable);
                 Assert.Equal(0, packet.image[120 * 240 + 120]);   // the star's centre is ink
@@ -118,13 +105,8 @@ namespace Dordario.Pomrie.Tests
         private void Choose(string name)
         {
             List().Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
-            Click(_form.CurrentEditPanel, "_nextButton");
+            Ui.Click(_form.CurrentEditPanel, "_nextButton");
         }
 
-        private static void Click(Control panel, string name)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
     }
 }

@@ -1,30 +1,16 @@
-using System.Collections.ObjectModel;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Panels.Edit;
 using Dordario.Pomrie.Panels.Navigation;
 using Dordario.Pomrie.Types;
-using Microsoft.VisualBasic.ApplicationServices;
 using Xunit;
 
 namespace Dordario.Pomrie.Tests
 {
     public class StartTests
     {
-        /// <summary>MainApplication with its start-up steps opened up for the test.</summary>
-        private class StartedApplication : MainApplication
-        {
-            public MainForm Start()
-            {
-                Assert.True(OnStartup(new StartupEventArgs(new ReadOnlyCollection<string>(new string[0]))));
-                OnCreateMainForm();
-                return (MainForm)MainForm;
-            }
-        }
-
         [Fact]
         public void StartShowsHomeAndHomeButtonStartsAFlow()
         {
@@ -32,19 +18,19 @@ namespace Dordario.Pomrie.Tests
             form.Show();
             Application.DoEvents();
             Assert.IsType<HomePanel>(form.CurrentEditPanel);
-            Assert.IsType<EmptyPanel>(form.NavigationPanel);
+            Assert.IsType<EmptyPanel>(Ui.Navigation(form));
             Assert.Equal(StampCreationMode.None, form.StampCreationMode);
 
-            Click(form.CurrentEditPanel.Controls.Find("_marketButton", true)[0]);
+            Ui.Click(form.CurrentEditPanel.Controls.Find("_marketButton", true)[0]);
             Application.DoEvents();
             Assert.Equal(StampCreationMode.StampMarket, form.StampCreationMode);
-            Assert.IsType<Panels.Navigation.StampMarketPanel>(form.NavigationPanel);
+            Assert.IsType<Panels.Navigation.StampMarketPanel>(Ui.Navigation(form));
             Assert.IsType<Panels.Edit.StampMarketPanel>(form.CurrentEditPanel);
 
-            Click(form.Controls.Find("_logoButton", true)[0]);
+            Ui.Click(form.Controls.Find("_logoButton", true)[0]);
             Application.DoEvents();
             Assert.IsType<HomePanel>(form.CurrentEditPanel);
-            Assert.IsType<EmptyPanel>(form.NavigationPanel);
+            Assert.IsType<EmptyPanel>(Ui.Navigation(form));
             form.Close();
         }
 
@@ -65,9 +51,5 @@ namespace Dordario.Pomrie.Tests
             Assert.Equal(new[] { "/tmp/お気に入り" }, ApplicationConfig.ImagePath);
         }
 
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { System.EventArgs.Empty });
-        }
     }
 }

@@ -44,7 +44,7 @@ namespace Dordario.Pomrie.Panels.Edit
             {
                 return new string[0];
             }
-            return GetCategoryFiles(index, ApplicationConfig.SelectedStamp.FolderName, "Frame").ToArray();
+            return GetCategoryFiles(index == 1, ApplicationConfig.SelectedStamp.FolderName, "Frame", ImageExtensions);
         }
 
         #endregion

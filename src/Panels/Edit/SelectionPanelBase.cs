@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -93,6 +94,19 @@ namespace Dordario.Pomrie.Panels.Edit
         protected virtual Image LoadThumbnailImage(string path)
         {
             return ImageUtility.LoadFile(path);
+        }
+
+        /// <summary>
+        /// 基本 (Basic\サイズ\category) またはダウンロード (Download\各パッケージ\サイズ\category) の素材
+        /// </summary>
+        /// <param name="download">true ならダウンロードした素材</param>
+        /// <param name="folderName">スタンプサイズのフォルダー名</param>
+        /// <param name="category">素材の種類のフォルダー名</param>
+        /// <param name="extensions">拡張子 (".png;.cxl" の形式)</param>
+        protected static string[] GetCategoryFiles(bool download, string folderName, string category, string extensions)
+        {
+            string[] roots = download ? PathUtility.GetDirectories(PathUtility.DownloadDataPath) : new string[] { PathUtility.BasicDataPath };
+            return roots.SelectMany(root => PathUtility.GetFiles(Path.Combine(root, folderName, category), extensions)).ToArray();
         }
 
         #endregion

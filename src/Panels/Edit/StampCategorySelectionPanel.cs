@@ -85,19 +85,9 @@ namespace Dordario.Pomrie.Panels.Edit
             {
                 files.AddRange((index == 2)
                     ? PathUtility.GetFiles(Path.Combine(PathUtility.SaveDataPath, folderName), ".lxp")
-                    : GetCategoryFiles(index, folderName, "Item"));
+                    : GetCategoryFiles(index == 1, folderName, "Item", ImageExtensions));
             }
             return files.ToArray();
-        }
-
-        /// <summary>
-        /// 基本 (Basic\サイズ\category) またはダウンロード (Download\パッケージ\サイズ\category) の画像
-        /// </summary>
-        /// <param name="index">0 基本、1 ダウンロード</param>
-        protected static IEnumerable<string> GetCategoryFiles(int index, string folderName, string category)
-        {
-            string[] roots = (index == 0) ? new string[] { PathUtility.BasicDataPath } : PathUtility.GetDirectories(PathUtility.DownloadDataPath);
-            return roots.SelectMany(root => PathUtility.GetFiles(Path.Combine(root, folderName, category), ImageExtensions));
         }
 
         /// <summary>

@@ -72,16 +72,7 @@ namespace Dordario.Pomrie.Panels.Edit
         /// </summary>
         protected virtual string[] GetStampFiles(StampInfo stamp)
         {
-            if (this.MainForm.StampCreationMode != StampCreationMode.DownloadStamp)
-            {
-                return PathUtility.GetFiles(Path.Combine(PathUtility.BasicDataPath, stamp.FolderName, StampCategory), ".png;.cxl");
-            }
-            List<string> files = new List<string>();
-            foreach (string package in PathUtility.GetDirectories(PathUtility.DownloadDataPath))
-            {
-                files.AddRange(PathUtility.GetFiles(Path.Combine(package, stamp.FolderName, StampCategory), ".png;.cxl"));
-            }
-            return files.ToArray();
+            return GetCategoryFiles(this.MainForm.StampCreationMode == StampCreationMode.DownloadStamp, stamp.FolderName, StampCategory, ".png;.cxl");
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 namespace Dordario.Pomrie.Dialogs
 {
-    partial class TextSettingDialog
+    partial class LayerSettingDialog
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -27,6 +27,7 @@ namespace Dordario.Pomrie.Dialogs
             this._heightUpDown = new System.Windows.Forms.NumericUpDown();
             this._rotationLabel = new System.Windows.Forms.Label();
             this._rotationUpDown = new System.Windows.Forms.NumericUpDown();
+            this._transparentCheckBox = new System.Windows.Forms.CheckBox();
             this._okButton = new System.Windows.Forms.Button();
             this._cancelButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this._xUpDown)).BeginInit();
@@ -116,29 +117,37 @@ namespace Dordario.Pomrie.Dialogs
             this._rotationUpDown.Size = new System.Drawing.Size(100, 22);
             this._rotationUpDown.TabIndex = 4;
             // 
+            // _transparentCheckBox
+            // 
+            this._transparentCheckBox.Location = new System.Drawing.Point(12, 152);
+            this._transparentCheckBox.Name = "_transparentCheckBox";
+            this._transparentCheckBox.Size = new System.Drawing.Size(188, 22);
+            this._transparentCheckBox.TabIndex = 5;
+            this._transparentCheckBox.Text = "白い部分を透過する";
+            // 
             // _okButton
             // 
-            this._okButton.Location = new System.Drawing.Point(44, 160);
+            this._okButton.Location = new System.Drawing.Point(44, 188);
             this._okButton.Name = "_okButton";
             this._okButton.Size = new System.Drawing.Size(75, 23);
-            this._okButton.TabIndex = 5;
+            this._okButton.TabIndex = 6;
             this._okButton.Text = "OK";
             this._okButton.Click += new System.EventHandler(this.OkButton_Click);
             // 
             // _cancelButton
             // 
             this._cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this._cancelButton.Location = new System.Drawing.Point(125, 160);
+            this._cancelButton.Location = new System.Drawing.Point(125, 188);
             this._cancelButton.Name = "_cancelButton";
             this._cancelButton.Size = new System.Drawing.Size(75, 23);
-            this._cancelButton.TabIndex = 6;
+            this._cancelButton.TabIndex = 7;
             this._cancelButton.Text = "キャンセル";
             // 
-            // TextSettingDialog
+            // LayerSettingDialog
             // 
             this.AcceptButton = this._okButton;
             this.CancelButton = this._cancelButton;
-            this.ClientSize = new System.Drawing.Size(212, 195);
+            this.ClientSize = new System.Drawing.Size(212, 223);
             this.Controls.Add(this._xLabel);
             this.Controls.Add(this._xUpDown);
             this.Controls.Add(this._yLabel);
@@ -149,16 +158,17 @@ namespace Dordario.Pomrie.Dialogs
             this.Controls.Add(this._heightUpDown);
             this.Controls.Add(this._rotationLabel);
             this.Controls.Add(this._rotationUpDown);
+            this.Controls.Add(this._transparentCheckBox);
             this.Controls.Add(this._okButton);
             this.Controls.Add(this._cancelButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "TextSettingDialog";
+            this.Name = "LayerSettingDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "文字の設定";
-            this.Load += new System.EventHandler(this.TextSettingDialog_Load);
+            this.Text = "レイヤーの設定";
+            this.Load += new System.EventHandler(this.LayerSettingDialog_Load);
             ((System.ComponentModel.ISupportInitialize)(this._xUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._yUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._widthUpDown)).EndInit();
@@ -179,7 +189,8 @@ namespace Dordario.Pomrie.Dialogs
         private System.Windows.Forms.NumericUpDown _heightUpDown;
         private System.Windows.Forms.Label _rotationLabel;
         private System.Windows.Forms.NumericUpDown _rotationUpDown;
-        private System.Windows.Forms.Button _okButton;
-        private System.Windows.Forms.Button _cancelButton;
+        protected System.Windows.Forms.CheckBox _transparentCheckBox;
+        protected System.Windows.Forms.Button _okButton;
+        protected System.Windows.Forms.Button _cancelButton;
     }
 }
