@@ -36,6 +36,7 @@ namespace Dordario.Pomrie.Canvases
             this._pictureBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PictureBox_MouseMove);
             this._pictureBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.PictureBox_MouseUp);
             this._pictureBox.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.PictureBox_MouseWheel);
+            this._pictureBox.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.StampImagingCanvas_PreviewKeyDown);
             // 
             // _panel
             // 

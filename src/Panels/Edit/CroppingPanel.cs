@@ -257,7 +257,8 @@ namespace Dordario.Pomrie.Panels.Edit
             //TrimmingPacketをキャストで格納
             TrimmingPacket packet = (TrimmingPacket)Data;
             //最終的に出力するBitmap
-            _croppingCanvas.EditingImage = (Bitmap)packet.image;
+            // A 32-bit copy: libgdiplus cannot rotate a drawn 24-bit picture in place.
+            _croppingCanvas.EditingImage = new Bitmap(packet.image);
             //スタンプサイズを切り抜きキャンパスへ設定する
             int selectIndex = _stampSizeComboBox.SelectedIndex;
             Size size =

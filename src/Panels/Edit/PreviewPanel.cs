@@ -531,7 +531,12 @@ namespace Dordario.Pomrie.Panels.Edit
                 {
 
                     //------save lxp--------
-                    SaveLxpFile();
+                    // A saved picture reopened for editing (saveLxpFile false) is not saved again.
+                    StampEditingMonoImportPacket monoImportPacket = this._stampImageData as StampEditingMonoImportPacket;
+                    if (monoImportPacket == null || monoImportPacket.saveLxpFile)
+                    {
+                        SaveLxpFile();
+                    }
 
                      Bitmap image;
                      StampLayoutContainer stampLayout;
