@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Controls;
@@ -62,9 +61,9 @@ namespace Dordario.Pomrie.Tests
                 int x = i % 240 - 120, y = i / 240 - 120;
                 packet.imageAlfaChannel[i] = (byte)(x * x + y * y <= 100 * 100 ? 255 : 0);
             }
-            Raise(_form.CurrentEditPanel, "OnStampCreationModeChanged", new StampCreationModeChangedEventArgs(StampCreationMode.ImageStamp));
-            Raise(_form.CurrentEditPanel, "OnNavigationPanelChanged", new NavigationPanelChangedEventArgs(NavigationPanelType.FromImage, 6));
-            Raise(_form.CurrentEditPanel, "OnEditPanelChanged", new EditPanelChangedEventArgs(EditPanelType.Preview, packet));
+            Ui.Raise(_form.CurrentEditPanel, "OnStampCreationModeChanged", new StampCreationModeChangedEventArgs(StampCreationMode.ImageStamp));
+            Ui.Raise(_form.CurrentEditPanel, "OnNavigationPanelChanged", new NavigationPanelChangedEventArgs(NavigationPanelType.FromImage, 6));
+            Ui.Raise(_form.CurrentEditPanel, "OnEditPanelChanged", new EditPanelChangedEventArgs(EditPanelType.Preview, packet));
             Application.DoEvents();
 
             Ui.Click(_form.CurrentEditPanel, "_nextButton");
@@ -96,29 +95,28 @@ namespace Dordario.Pomrie.Tests
             ListView list = _form.CurrentEditPanel.GetDescendantControls().OfType<ListView>().First(l => l.Visible);
             list.Items.Add(new ListViewItem("mono") { Tag = bmp }).Selected = true;
 
-            // the import question is answered OK by the timer
-            using (Timer answer = new Timer { Interval = 200 })
+            // the import question is answered OK
+            Ui.WithDialogs(() => Ui.Click(_form.CurrentEditPanel, "_nextButton"), form =>
             {
-                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != _form).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
-                answer.Start();
-                Ui.Click(_form.CurrentEditPanel, "_nextButton");
-            }
+                if (!form.Modal) return false;
+                form.DialogResult = DialogResult.OK;
+                return true;
+            });
             File.Delete(bmp);
 
             Assert.IsType<SavedStampMonoImportPanel>(Ui.Navigation(_form));
             Assert.True(((ImageRadioButton)Ui.Navigation(_form).Controls.Find("_button2", true)[0]).Checked);
             Assert.IsType<StampEditingMonoImportPacket>(Assert.IsType<PreviewPanel>(_form.CurrentEditPanel).Data);
             Assert.Equal(StampCreationMode.ImageStamp, _form.StampCreationMode);
+
+            // the imported picture is not saved yet, so editing it saves it
+            Ui.Click(_form.CurrentEditPanel, "_editButton");
+            Assert.Equal(".lxp", Path.GetExtension(Assert.Single(NewFiles())));
         }
 
         private string[] NewFiles()
         {
             return Directory.GetFiles(_saveFolder).Except(_savedBefore).ToArray();
-        }
-
-        private static void Raise(object panel, string method, EventArgs e)
-        {
-            typeof(Panels.PanelBase).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { e });
         }
 
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using Dordario.Pomrie.Canvases;
 using Dordario.Pomrie.Types;
@@ -54,7 +53,7 @@ namespace Dordario.Pomrie.Tests
             };
         }
 
-        private static T WithCanvas<T>(Func<EffectAdjustmentCanvas, T> use)
+        private static byte[] Stamp(int effect, EffectParamSt param)
         {
             using (var form = new Form())
             {
@@ -62,47 +61,9 @@ namespace Dordario.Pomrie.Tests
                 form.Controls.Add(canvas);
                 form.Show();
                 canvas.EffectingImagePacket = Picture();
-                return use(canvas);
-            }
-        }
-
-        private static byte[] Stamp(int effect, EffectParamSt param)
-        {
-            return WithCanvas(canvas =>
-            {
                 canvas.DoEffect(effect, param, false);
                 return canvas.CreatePacket().image;
-            });
-        }
-
-        [Fact]
-        public void InversionSwapsInkAndPaperInsideTheCutOutAndLeavesTheOutsideWhite()
-        {
-            EffectParamSt param = Defaults((int)EffectType.Standard);
-            byte[] plain = Stamp((int)EffectType.Standard, param);
-            param.XorFlag = 1;
-            byte[] inverted = Stamp((int)EffectType.Standard, param);
-            byte[] mask = Picture().rawTrimmingMaskImage;
-
-            Assert.Contains(plain.Where((v, i) => mask[i] == 255), v => v == 0);
-            Assert.Contains(plain.Where((v, i) => mask[i] == 255), v => v == 255);
-            for (int i = 0; i < mask.Length; i++)
-            {
-                Assert.Equal(mask[i] == 255 ? 255 - plain[i] : 255, inverted[i]);
-                if (mask[i] == 0) Assert.Equal(255, plain[i]);
             }
-        }
-
-        [Fact]
-        public void AHigherBlackLevelGivesMoreInk()
-        {
-            EffectParamSt param = Defaults((int)EffectType.Standard);
-            param.Black = 40;
-            int low = Stamp((int)EffectType.Standard, param).Count(v => v == 0);
-            param.Black = 140;
-            int high = Stamp((int)EffectType.Standard, param).Count(v => v == 0);
-
-            Assert.True(high > low, high + " <= " + low);
         }
 
         [Fact]

@@ -80,9 +80,22 @@ namespace Dordario.Pomrie.Tests
             AddText("ABC", TextDirection.Horizontal);
             _canvas.SelectedLayer = -1;
             AddText("DE", TextDirection.Horizontal);
-            _canvas.SelectedLayer = 1;
-            typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(_canvas, new object[] { new PreviewKeyDownEventArgs(Keys.Delete) });
+            _canvas.SelectedLayer = -1;
+            // a click (WM_LBUTTONDOWN, WM_LBUTTONUP) on the stamp's centre selects the top layer;
+            // the key goes to the control that the click left with the focus
+            Control pictureBox = Find(_canvas, "_pictureBox");
+            foreach (int message in new[] { 0x201, 0x202 })
+            {
+                object[] m = { Message.Create(pictureBox.Handle, message, (IntPtr)1, (IntPtr)(pictureBox.Height / 2 << 16 | pictureBox.Width / 2)) };
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pictureBox, m);
+                Application.DoEvents();
+            }
+            Control focused = _form;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+            {
+                focused = ((ContainerControl)focused).ActiveControl;
+            }
+            Ui.Raise(focused, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Delete));
             AddText("F", TextDirection.Horizontal);
 
             Ui.Click(_editor, "_undoButton");

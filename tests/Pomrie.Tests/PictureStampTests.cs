@@ -1,9 +1,12 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Dordario.Pomrie.Canvases;
 using Dordario.Pomrie.Configurations;
+using Dordario.Pomrie.Extensions;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
 using Xunit;
@@ -11,8 +14,8 @@ using Xunit;
 namespace Dordario.Pomrie.Tests
 {
     /// <summary>
-    /// Stamp from a picture: the crop and the cut-out through their canvases, on the first stamp size
-    /// (120 px stamp in a 360 px frame, cut out at 360 px) unless a test selects another.
+    /// Stamp from a picture: the crop from the home screen on, the cut-out through its canvas, on the
+    /// first stamp size (120 px stamp in a 360 px frame, cut out at 360 px).
     /// </summary>
     public class PictureStampTests : IDisposable
     {
@@ -30,22 +33,40 @@ namespace Dordario.Pomrie.Tests
         }
 
         [Fact]
-        public void CropGivesThePacketSizesOfTheSelectedStamp()
+        public void RotatedCropOfA24BitPictureReachesTheEffectsWithItsPixels()
         {
-            StampInfo stamp = ApplicationConfig.SelectStamp(4);
-            CroppingCanvas canvas = new CroppingCanvas();
-            _form.Controls.Add(canvas);
-            _form.Show();
-            canvas.Initilize();
-            canvas.EditingImage = new Bitmap(1000, 800);
-            canvas.SetStampSize(stamp.StampSize, stamp.Size);
-            canvas.DisplaySize = stamp.DisplaySize;
+            // red left half, blue right half, 24 bits a pixel as a JPG or a PNG without transparency
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
+            using (Bitmap picture = new Bitmap(400, 200, PixelFormat.Format24bppRgb))
+            {
+                using (Graphics g = Graphics.FromImage(picture))
+                {
+                    g.Clear(Color.Red);
+                    g.FillRectangle(Brushes.Blue, 200, 0, 200, 200);
+                }
+                picture.Save(file, ImageFormat.Png);
+            }
+            MainForm form = new StartedApplication().Start();
+            form.Show();
+            Ui.Click(form.CurrentEditPanel, "_pictureButton");
+            ListView list = form.CurrentEditPanel.GetDescendantControls().OfType<ListView>().First(l => l.Visible);
+            list.Items.Add(new ListViewItem("picture") { Tag = file }).Selected = true;
+            Ui.Click(form.CurrentEditPanel, "_nextButton");
 
-            TrimmingPacket packet = canvas.CreatePacket();
+            Ui.Click(form.CurrentEditPanel, "_rotationButton");
+            // crop, cut-out with nothing traced, correction
+            for (int step = 0; step < 3; step++)
+            {
+                Ui.Click(form.CurrentEditPanel, "_nextButton");
+            }
+            EffectingPacket packet = (EffectingPacket)form.CurrentEditPanel.Data;
+            form.Close();
+            File.Delete(file);
 
-            Assert.Equal(stamp.StampSize, packet.stampSize);
-            Assert.Equal(stamp.DisplaySize, packet.displaySize);
-            Assert.Equal(stamp.StampSize, packet.croppingSize.Size);
+            // turned a quarter left: blue above red, and white where the frame runs past the picture
+            Assert.Equal(ApplicationConfig.SelectedStamp.TrimmingSize, packet.stampSize);
+            Func<int, int, int> pixel = (x, y) => Color.FromArgb(packet.image[(y * 360 + x) * 3], packet.image[(y * 360 + x) * 3 + 1], packet.image[(y * 360 + x) * 3 + 2]).ToArgb();
+            Assert.Equal(new[] { Color.Blue.ToArgb(), Color.Red.ToArgb(), Color.White.ToArgb() }, new[] { pixel(180, 60), pixel(180, 300), pixel(20, 180) });
         }
 
         [Fact]
@@ -72,14 +93,10 @@ namespace Dordario.Pomrie.Tests
         [Fact]
         public void TraceEnclosingNothingTakesTheRetryPath()
         {
-            // a line right across the frame splits it but encloses nothing; the message box it
-            // brings up (owned by the form) is closed by the timer
-            using (Timer closer = new Timer { Interval = 200 })
-            {
-                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Owner == _form).ToList().ForEach(f => f.Close());
-                closer.Start();
-                Assert.Null(CutOut(new[] { new PointF(-200, 0), new PointF(200, 0) }));
-            }
+            // a line right across the frame splits it but encloses nothing
+            byte[] mask = new byte[0];
+            Ui.WithDialogs(() => mask = CutOut(new[] { new PointF(-200, 0), new PointF(200, 0) }), Ui.Answer("切り抜きができません", DialogResult.OK));
+            Assert.Null(mask);
         }
 
         /// <summary>

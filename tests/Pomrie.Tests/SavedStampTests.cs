@@ -51,12 +51,16 @@ namespace Dordario.Pomrie.Tests
             _stamp = Path.Combine(_saveFolder, "test-" + Path.GetRandomFileName() + ".lxc");
             Assert.True(container.Save(_stamp));
             _savedBefore = Directory.GetFiles(_saveFolder);
-
             _form.Show();
             Application.DoEvents();
+        }
+
+        /// <summary>Home → 保存したスタンプ → the saved stamp → 次へ.</summary>
+        private void Open(string stamp)
+        {
             Ui.Click(_form.CurrentEditPanel, "_savedButton");
             ListView list = _form.CurrentEditPanel.GetDescendantControls().OfType<ListView>().First();
-            list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == _stamp).Selected = true;
+            list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == stamp).Selected = true;
             Ui.Click(_form.CurrentEditPanel, "_nextButton");
         }
 
@@ -72,6 +76,7 @@ namespace Dordario.Pomrie.Tests
         [Fact]
         public void ReopenedStampReachesPreviewWithItsLayersAndEditOpensThemInTheStampEditor()
         {
+            Open(_stamp);
             Assert.IsType<SavedStampPanel>(Ui.Navigation(_form));
             StampEditingPacket packet = Assert.IsType<StampEditingPacket>(Assert.IsType<PreviewPanel>(_form.CurrentEditPanel).Data);
             Assert.True(packet.editingEnable);
@@ -89,10 +94,24 @@ namespace Dordario.Pomrie.Tests
         [Fact]
         public void ConfirmingAReopenedStampWritesNoSecondCopy()
         {
+            Open(_stamp);
             Ui.Click(_form.CurrentEditPanel, "_nextButton");
 
             Assert.IsType<CompletedPanel>(_form.CurrentEditPanel);
             Assert.Empty(Directory.GetFiles(_saveFolder).Except(_savedBefore));
+        }
+
+        [Fact]
+        public void EditingAReopenedPictureStampWritesNoSecondCopy()
+        {
+            string picture = Path.Combine(_saveFolder, "test-" + Path.GetRandomFileName() + ".lxp");
+            File.Copy(Path.Combine(PathUtility.BasicDataPath, "30x30", "Stamp", "star.png"), picture);
+            string[] before = Directory.GetFiles(_saveFolder);
+            Open(picture);
+            Ui.Click(_form.CurrentEditPanel, "_editButton");
+
+            Assert.IsType<StampEditingPanel>(_form.CurrentEditPanel);
+            Assert.Empty(Directory.GetFiles(_saveFolder).Except(before));
         }
 
         private static System.Collections.Generic.List<LayerBase> Layers(StampLayoutContainer container)

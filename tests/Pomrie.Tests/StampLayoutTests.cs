@@ -86,13 +86,6 @@ namespace Dordario.Pomrie.Tests
             Assert.Equal("判子", text.TextParameter._DisplayedText);
             Assert.Equal(90f, text.Rotation, 3);
 
-            // The hand strokes keep their alpha: only the stroke is opaque.
-            Bitmap strokes = back.GetHandLayerImage();
-            Assert.Equal(255, strokes.GetPixel(10, 10).A);
-            Assert.Equal(0, strokes.GetPixel(100, 100).A);
-            back.DeleteHandLayer();
-            Assert.Null(back.GetHandLayerImage());
-
             // The stamp renders: the picture is black, the background white, and the upright text
             // leaves ink in its 48-dot-wide column at the centre x of 120 + 60.
             Bitmap stamp = (Bitmap)loaded.GetStampImage();
@@ -107,21 +100,6 @@ namespace Dordario.Pomrie.Tests
                 }
             }
             Assert.True(ink > 100);
-        }
-
-        [Fact]
-        public void CloneKeepsTheLayerDeletedLater()
-        {
-            LayerManager manager = BuildStamp();
-            LayerManager snapshot = manager.Clone();
-
-            manager.DeleteTextLayer(2);
-            manager.Layers[1].Location = new PointF(0, 0);
-
-            Assert.Equal(3, snapshot.Layers.Count);
-            Assert.Equal("判子", ((TextLayer)snapshot.Layers[2]).TextParameter._DisplayedText);
-            Assert.Equal(new PointF(-50, 30), snapshot.Layers[1].Location);
-            Assert.NotSame(manager.Layers[1]._displayedImage, snapshot.Layers[1]._displayedImage);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Controls;
@@ -11,6 +12,7 @@ using Dordario.Pomrie.Panels.Edit;
 using Dordario.Pomrie.Panels.Navigation;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
+using Ionic.Zip;
 using Xunit;
 
 namespace Dordario.Pomrie.Tests
@@ -18,7 +20,7 @@ namespace Dordario.Pomrie.Tests
     /// <summary>
     /// Basic and downloaded stamps, from the home screen on the 30×30 mm stamp.
     /// </summary>
-    public class StampSelectionTests : IDisposable
+    public class StampSelectionTests : IDisposable, IWebRequestCreate
     {
         private readonly MainForm _form = new StartedApplication().Start();
         private readonly string _saveFolder;
@@ -95,6 +97,43 @@ namespace Dordario.Pomrie.Tests
             {
                 Directory.Delete(package, true);
             }
+        }
+
+        [Fact]
+        public void StampMarketInstallsADownloadedPackageWhoseDesignsAreThenListed()
+        {
+            string folder = "test-" + Path.GetRandomFileName();
+            string package = Path.Combine(Path.GetTempPath(), folder + ".lpz");
+            using (ZipFile zip = new ZipFile { Password = "<zip-password>" })
+            {
+                zip.AddEntry(folder + "/30x30/Stamp/market.png", File.ReadAllBytes(Path.Combine(PathUtility.BasicDataPath, "30x30", "Stamp", "star.png")));
+                zip.Save(package);
+            }
+            // the download of the link reads the package made here
+            string url = "http://dl.stampmarket.example/" + folder + ".lpz";
+            WebRequest.RegisterPrefix(url, this);
+            try
+            {
+                Ui.Click(_form.CurrentEditPanel, "_marketButton");
+                Control browser = _form.CurrentEditPanel.Controls.Find("_webBrowser", true)[0];
+                Ui.WithDialogs(() => Ui.Raise(browser, "OnBeforeNavigate2", new WebBrowserNavigatingEventArgs(new Uri(url), null)),
+                    Ui.Answer("ダウンロードします", DialogResult.OK), Ui.Answer("ダウンロードを完了しました", DialogResult.OK));
+
+                Ui.Click(_form.Controls.Find("_logoButton", true)[0]);
+                Ui.Click(_form.CurrentEditPanel, "_downloadButton");
+                Assert.Contains(List().Items.Cast<ListViewItem>(), i => (string)i.Tag == Path.Combine(PathUtility.DownloadDataPath, folder, "30x30", "Stamp", "market.png"));
+            }
+            finally
+            {
+                Directory.Delete(Path.Combine(PathUtility.DownloadDataPath, folder), true);
+                File.Delete(package);
+            }
+        }
+
+        /// <summary>Answers a download from the stamp market with the package the test made.</summary>
+        public WebRequest Create(Uri uri)
+        {
+            return WebRequest.Create(Path.Combine(Path.GetTempPath(), Path.GetFileName(uri.AbsolutePath)));
         }
 
         private ListView List()
