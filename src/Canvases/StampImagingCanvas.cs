@@ -1698,8 +1698,11 @@ namespace Dordario.Pomrie.Canvases
                 {
                     if (_layerManager.Layers[_selectedLayer] is ImageLayer)
                     {
-                        // The mirror flips only the displayed image and adds no history snapshot.
-                        _layerManager.Layers[_selectedLayer]._displayedImage.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                        // The mirror flips only the displayed image and adds no history snapshot. It
+                        // flips a clone: libgdiplus loses the flip of a bitmap that has been drawn on.
+                        LayerBase mirrored = _layerManager.Layers[_selectedLayer];
+                        mirrored._displayedImage = (Bitmap)mirrored._displayedImage.Clone();
+                        mirrored._displayedImage.RotateFlip(RotateFlipType.RotateNoneFlipX);
                         InvalidateScreen(true);
                     }
                 }
