@@ -47,9 +47,8 @@ namespace MadWizard.WinUSBNet
         /// <value>Size code of the sheet holder set in the printer; 0 when none is (POMRIE_SHEET_HOLDER).</value>
         public static byte SheetHolder { get; set; } = byte.Parse(Environment.GetEnvironmentVariable("POMRIE_SHEET_HOLDER") ?? "4");
 
-        /// <value>Width and height announced by the last print data info (1B 50).</value>
+        /// <value>Width announced by the last print data info (1B 50).</value>
         public static int ReceivedWidth { get; private set; }
-        public static int ReceivedHeight { get; private set; }
 
         /// <value>Raw image of the last print data frame (1B 56).</value>
         public static byte[] ReceivedImage { get; private set; }
@@ -92,7 +91,6 @@ namespace MadWizard.WinUSBNet
                     break;
                 case 0x1B50: // PrintDataInfo: WW WW HH HH NN NN NN NN
                     ReceivedWidth = (body[0] << 8) | body[1];
-                    ReceivedHeight = (body[2] << 8) | body[3];
                     _announcedLength = (body[4] << 24) | (body[5] << 16) | (body[6] << 8) | body[7];
                     Answer(id, Ack);
                     break;
