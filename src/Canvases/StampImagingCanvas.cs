@@ -1763,8 +1763,10 @@ namespace Dordario.Pomrie.Canvases
                         }
                     }
 
-                    // A clone goes into the history (after the redo tail is dropped), so later
-                    // edits do not change this snapshot.
+                    // The picture box repaint rebuilds the selection from the guide frames before
+                    // the status event reads it. A clone then goes into the history (after the redo
+                    // tail is dropped), so later edits do not change this snapshot.
+                    InvalidateScreen(false);
                     UpdateScreen(true);
                 }
             }

@@ -82,7 +82,7 @@ namespace Dordario.Pomrie.Tests
             AddText("DE", TextDirection.Horizontal);
             _canvas.SelectedLayer = -1;
             // a click (WM_LBUTTONDOWN, WM_LBUTTONUP) on the stamp's centre selects the top layer;
-            // the key goes to the control that the click left with the focus
+            // the keys go to the control that the click left with the focus
             Control pictureBox = Find(_canvas, "_pictureBox");
             foreach (int message in new[] { 0x201, 0x202 })
             {
@@ -95,13 +95,18 @@ namespace Dordario.Pomrie.Tests
             {
                 focused = ((ContainerControl)focused).ActiveControl;
             }
-            Ui.Raise(focused, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Delete));
+            // the pasted copy is selected with its source, and Delete removes the copy
+            foreach (Keys key in new[] { Keys.C | Keys.Control, Keys.V | Keys.Control, Keys.Delete })
+            {
+                Ui.Raise(focused, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
+            }
+            _canvas.SelectedLayer = -1;
             AddText("F", TextDirection.Horizontal);
 
             Ui.Click(_editor, "_undoButton");
-            Assert.Equal(new[] { "ABC" }, Texts());
-            Ui.Click(_editor, "_undoButton");
             Assert.Equal(new[] { "ABC", "DE" }, Texts());
+            Ui.Click(_editor, "_undoButton");
+            Assert.Equal(new[] { "ABC", "DE", "DE" }, Texts());
         }
 
         private void AddText(string text, TextDirection direction)
