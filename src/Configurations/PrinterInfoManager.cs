@@ -206,9 +206,41 @@ namespace Dordario.Pomrie.Configurations
                         nodeTrimmiSize.AppendChild(nodeLengthTrimming);
                         nodeInfo.AppendChild(nodeTrimmiSize);
 
+                        XmlElement nodeFolderName = doc.CreateElement("FolderName");
+                        nodeFolderName.InnerText = stampInfo.FolderName;
+                        nodeInfo.AppendChild(nodeFolderName);
+
+                        XmlElement nodeSizeCode = doc.CreateElement("SizeCode");
+                        nodeSizeCode.InnerText = stampInfo.SizeCode.ToString();
+                        nodeInfo.AppendChild(nodeSizeCode);
+
+                        XmlElement nodeSheetHolderName = doc.CreateElement("SheetHolderName");
+                        nodeSheetHolderName.InnerText = stampInfo.SheetHolderName;
+                        nodeInfo.AppendChild(nodeSheetHolderName);
+
                         nodeSizeInfoList.AppendChild(nodeInfo);
                     }
                     element.AppendChild(nodeSizeInfoList);
+
+                    // ----------------------------------
+                    // 印刷サイズ一覧を書き込む
+                    // ----------------------------------
+                    XmlElement nodePrintInfoList = doc.CreateElement("PrintInfoList");
+                    foreach (PrintInfo printInfo in printerInfo.PrintInfoList)
+                    {
+                        XmlElement nodePrintInfo = doc.CreateElement("PrintInfo");
+
+                        XmlElement nodeType = doc.CreateElement("Type");
+                        nodeType.InnerText = printInfo.Type.ToString();
+                        nodePrintInfo.AppendChild(nodeType);
+
+                        XmlElement nodePrintName = doc.CreateElement("Name");
+                        nodePrintName.InnerText = printInfo.Name;
+                        nodePrintInfo.AppendChild(nodePrintName);
+
+                        nodePrintInfoList.AppendChild(nodePrintInfo);
+                    }
+                    element.AppendChild(nodePrintInfoList);
 
                     root.AppendChild(element);
                 }
@@ -217,7 +249,7 @@ namespace Dordario.Pomrie.Configurations
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
                 settings.NewLineChars = "\n";
-                using (XmlWriter xw = XmlWriter.Create(PathUtility.PrinterInfoFileName, settings))
+                using (XmlWriter xw = XmlWriter.Create(path, settings))
                 {
                     doc.Save(xw);
                     // Success is set before the writer is disposed.

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Dordario.Pomrie.Configurations;
 using Dordario.Pomrie.Panels.Edit;
@@ -49,6 +50,18 @@ namespace Dordario.Pomrie.Tests
             ApplicationConfig.Load(file);
             Assert.Equal(new Size(30, 60), ApplicationConfig.SelectedStamp.Size);
             Assert.Equal(new[] { "/tmp/お気に入り" }, ApplicationConfig.ImagePath);
+        }
+
+        [Fact]
+        public void PrinterInfoSavedToAFileLoadsBackWhole()
+        {
+            Assert.True(PrinterInfoManager.Load(Utilities.PathUtility.PrinterInfoFileName));
+            string file = Path.GetTempFileName();
+            Assert.True(PrinterInfoManager.Save(file));
+            Assert.True(PrinterInfoManager.Load(file));
+            PrinterInfo printer = PrinterInfoManager.PrinterInfoList.Single();
+            StampInfo stamp = printer.StampInfoList[1];
+            Assert.Equal(new object[] { 11, "30x30", 4, "30×30mm", PrintType.WiFi }, new object[] { printer.StampInfoList.Count, stamp.FolderName, stamp.SizeCode, stamp.SheetHolderName, printer.PrintInfoList[1].Type });
         }
 
     }
