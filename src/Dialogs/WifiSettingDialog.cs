@@ -33,7 +33,6 @@ namespace Dordario.Pomrie.Dialogs
 
 		private void WifiSettingDialog_Load(object sender, EventArgs e)
 		{
-			// A PrintManager keeps the UsbPrint these calls create, so this dialog uses its own.
 			PrintManager printManager = new PrintManager();
 			byte[] macAddress = new byte[6];
 			if(!printManager.GetWifiInfo(_wifiData) || !printManager.GetMacAddress(macAddress))

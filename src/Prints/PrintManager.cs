@@ -26,15 +26,15 @@ namespace Dordario.Pomrie.Prints
         public bool GetWifiInfo(byte[] info)
         {
             bool result = false;
-            // The settings and address calls always go over USB. A transport created here gets no
-            // event subscriptions, and because it is kept, a later Print call skips its own setup
-            // and returns false.
-            if (_print == null)
+            // The settings and address calls always go over USB. A transport created here is not
+            // kept, so a later Print call still sets up its own.
+            PrintBase print = _print;
+            if (print == null)
             {
-                _print = new UsbPrint();
+                print = new UsbPrint();
             }
 
-            result = _print.GetWifiInfo(info);
+            result = print.GetWifiInfo(info);
 
             return result;
         }
@@ -42,12 +42,13 @@ namespace Dordario.Pomrie.Prints
         public bool SetWifiInfo(byte[] info)
         {
             bool result = false;
-            if (_print == null)
+            PrintBase print = _print;
+            if (print == null)
             {
-                _print = new UsbPrint();
+                print = new UsbPrint();
             }
 
-            result = _print.SetWifiInfo(info);
+            result = print.SetWifiInfo(info);
 
             return result;
         }
@@ -55,12 +56,13 @@ namespace Dordario.Pomrie.Prints
         public bool GetMacAddress(byte[] address)
         {
             bool result = false;
-            if (_print == null)
+            PrintBase print = _print;
+            if (print == null)
             {
-                _print = new UsbPrint();
+                print = new UsbPrint();
             }
 
-            result = _print.GetMacAddress(address);
+            result = print.GetMacAddress(address);
 
             return result;
         }

@@ -129,8 +129,10 @@ namespace Dordario.Pomrie.Tests
                 PrintCompletedEventArgs completed = null;
                 PrintManager manager = new PrintManager();
                 manager.PrintCompleted += (sender, e) => { completed = e; done.Set(); };
+                // the printer's own address read over USB first, as the Wi-Fi settings do
+                Assert.True(manager.GetMacAddress(new byte[6]));
                 WifiPrinterInfo info = new WifiPrinterInfo() { IpAddress = "127.0.0.1", Port = printer.Port, MacAddress = "02:00:5E:00:00:01" };
-                manager.Print(new PrintJob() { Type = PrintType.WiFi, PrinterInfo = info, Image = new Bitmap(120, 120), SizeCode = 1 });
+                Assert.True(manager.Print(new PrintJob() { Type = PrintType.WiFi, PrinterInfo = info, Image = new Bitmap(120, 120), SizeCode = 1 }));
 
                 Assert.True(done.WaitOne(TimeSpan.FromSeconds(30)));
                 Assert.Equal(PrinterErrorType.F, ((PrintErrorInfo)completed.UserState).Type);
