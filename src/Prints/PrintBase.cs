@@ -413,14 +413,18 @@ namespace Dordario.Pomrie.Prints
                 // 印刷終了完了通知を返す。
                 completedEventArgs = new PrintCompletedEventArgs(null, false, null);
 
-            // When an exception is thrown, this label is skipped, so the control is not disposed
-            // on that path.
+            // When an exception is thrown, this label is skipped, so the catch disposes the
+            // control on that path.
             End:
                 // プリンタ情報を破棄する
                 _printControl.Dispose();
             }
             catch (Exception ex)
             {
+                if (_printControl != null)
+                {
+                    _printControl.Dispose();
+                }
                 errorInfo.SetError(PrinterErrorPhaseType.ErrorOther, PrinterErrorType.F, "予期せぬエラーが発生しました");
                 completedEventArgs = new PrintCompletedEventArgs(ex, false, errorInfo);
             }
