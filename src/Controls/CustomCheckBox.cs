@@ -14,8 +14,7 @@ namespace Dordario.Pomrie.Controls
         /// <param name="e">イベント デリゲートです。</param>
         protected override void OnPaint(PaintEventArgs e)
         {
-            // A disabled box paints nothing at all, not even the frame, because base painting is
-            // not called.
+            // A disabled box is painted greyed, with its checked state and without focus.
             if (Enabled == true)
             {
                 if (Checked == true)
@@ -37,6 +36,10 @@ namespace Dordario.Pomrie.Controls
 
                     ControlPaint.DrawFocusRectangle(e.Graphics, rect);
                 }
+            }
+            else
+            {
+                ControlPaint.DrawCheckBox(e.Graphics, 0, 0, ClientRectangle.Width, ClientRectangle.Height, (Checked == true) ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Inactive);
             }
         }
     }

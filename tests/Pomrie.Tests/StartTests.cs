@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Dordario.Pomrie.Configurations;
+using Dordario.Pomrie.Controls;
 using Dordario.Pomrie.Panels.Edit;
 using Dordario.Pomrie.Panels.Navigation;
 using Dordario.Pomrie.Types;
@@ -62,6 +63,17 @@ namespace Dordario.Pomrie.Tests
             PrinterInfo printer = PrinterInfoManager.PrinterInfoList.Single();
             StampInfo stamp = printer.StampInfoList[1];
             Assert.Equal(new object[] { 11, "30x30", 4, "30×30mm", PrintType.WiFi }, new object[] { printer.StampInfoList.Count, stamp.FolderName, stamp.SizeCode, stamp.SheetHolderName, printer.PrintInfoList[1].Type });
+        }
+
+        [Fact]
+        public void DisabledCheckBoxStillShowsItsBox()
+        {
+            using (CustomCheckBox box = new CustomCheckBox { Size = new Size(20, 20), Checked = true, Enabled = false })
+            using (Bitmap shot = new Bitmap(20, 20))
+            {
+                box.DrawToBitmap(shot, new Rectangle(0, 0, 20, 20));
+                Assert.True(Enumerable.Range(0, 400).Select(i => shot.GetPixel(i % 20, i / 20)).Distinct().Count() > 1);
+            }
         }
 
     }
