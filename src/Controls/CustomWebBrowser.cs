@@ -127,7 +127,9 @@ namespace Dordario.Pomrie.Controls
             {
                 // These casts throw if the browser passes a null url or frame, or a statusCode
                 // that is not a boxed int.
-                _parent.OnNavigateError(new WebBrowserNavigateErrorEventArgs((string)url, (string)frame, (int)statusCode, cancel));
+                var e = new WebBrowserNavigateErrorEventArgs((string)url, (string)frame, (int)statusCode, cancel);
+                _parent.OnNavigateError(e);
+                cancel = e.Cancel;
             }
         }
 
