@@ -178,7 +178,7 @@ namespace Dordario.Pomrie.Prints
 			{
 				_communication.CloseDevice();
 				// Nulling the field makes a second CloseDevice do nothing. After this, any command
-				// call would dereference null.
+				// call would dereference null until OpenDevice makes a new connection object.
 				_communication = null;
 			}
 		}

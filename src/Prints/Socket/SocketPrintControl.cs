@@ -23,6 +23,10 @@ namespace Dordario.Pomrie.Prints.Socket
 		public override bool OpenDevice(string hostName, int portNo)
 		{
 			_isCancel = false;
+			if (_communication == null)
+			{
+				_communication = new SocketCommunication();
+			}
 			return _communication.OpenDevice(hostName, portNo);
 		}
 

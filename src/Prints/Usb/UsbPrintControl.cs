@@ -41,6 +41,10 @@ namespace Dordario.Pomrie.Prints.Usb
 			// Clearing the flag first keeps a Cancel from an earlier session from ending the next
 			// WaitMediaInserted at once.
 			_isCancel = false;
+			if (_communication == null)
+			{
+				_communication = new UsbCommunication();
+			}
 			return _communication.OpenDevice();
 		}
 
@@ -52,8 +56,7 @@ namespace Dordario.Pomrie.Prints.Usb
 			if (_communication != null)
 			{
 				_communication.CloseDevice();
-				// After this the instance cannot be reopened, because OpenDevice uses
-				// _communication, which is now null.
+				// OpenDevice makes a new connection object to open the instance again.
 				_communication = null;
 			}
 		}
