@@ -76,16 +76,17 @@ namespace Dordario.Pomrie.Dialogs
 						printer.Mode = reply[39];
 						printer.MacAddress = string.Format("{0:X2}:{1:X2}:{2:X2}:{3:X2}:{4:X2}:{5:X2}", reply[40], reply[41], reply[42], reply[43], reply[44], reply[45]);
 
+						// Rows and _printers grow in the same order, so a selected row index is
+						// also the index into _printers. The printer is added first, so its row
+						// never shows before it.
+						_printers.Add(printer);
+
 						BeginInvoke(new MethodInvoker(delegate
 						{
 							string[] items = { printer.HostName, printer.IpAddress };
 							_printerListView.Items.Add(new ListViewItem(items));
 						}
 						));
-
-						// Rows and _printers grow in the same order, so a selected row index is
-						// also the index into _printers.
-						_printers.Add(printer);
 
 						DebugUtility.Output(printer.HostName + "\t" + printer.IpAddress);
 					}

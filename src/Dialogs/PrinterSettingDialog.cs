@@ -52,8 +52,10 @@ namespace Dordario.Pomrie.Dialogs
 			DebugUtility.Output();
 
 			// Shown modally over this dialog. Its result does not change the fields here.
-			WifiSettingDialog dialog = new WifiSettingDialog();
-			dialog.ShowDialog(this);
+			using(WifiSettingDialog dialog = new WifiSettingDialog())
+			{
+				dialog.ShowDialog(this);
+			}
 		}
 
 		private void OkButton_Click(object sender, EventArgs e)

@@ -38,7 +38,7 @@ namespace Dordario.Pomrie.Prints
 		/// <summary>
 		/// 印刷中の紙なしエラー
 		/// </summary>
-		public ushort PRINTER_ERROR_DISAPPEARANCE_MEDIA = 0x0020;
+		public const ushort PRINTER_ERROR_DISAPPEARANCE_MEDIA = 0x0020;
 
 		/// <summary>
 		/// 紙待ち中のカバーオープンエラー

@@ -49,9 +49,8 @@ namespace Dordario.Pomrie.Prints
             {
                 type = PrinterErrorType.B;
             }
-            else if ((hardError & (PrintControlBase.PRINTER_ERROR_JAM | 0x0020)) != 0)
+            else if ((hardError & (PrintControlBase.PRINTER_ERROR_JAM | PrintControlBase.PRINTER_ERROR_DISAPPEARANCE_MEDIA)) != 0)
             {
-                // 0x0020 は PRINTER_ERROR_DISAPPEARANCE_MEDIA（インスタンスのフィールドで定数ではない）
                 type = PrinterErrorType.A;
             }
 
