@@ -27,7 +27,7 @@ namespace Dordario.Pomrie.Layers
             layer._magnificationY = this._magnificationY;
             layer._stampSize = new Size(this._stampSize.Width, this._stampSize.Height);
             layer._displayGuideFrame = _displayGuideFrame;
-            layer._displayedImage = (Bitmap)_displayedImage.Clone();
+            layer._displayedImage = (Bitmap)_displayedImage?.Clone();
             return layer;
         }
 

@@ -22,8 +22,8 @@ namespace Dordario.Pomrie.Layers
             temp._stampSize = new Size(this._stampSize.Width,this._stampSize.Height);
             temp._displayGuideFrame = _displayGuideFrame; 
             // Deep-copies the bitmap so that disposing the clone does not dispose the original's
-            // image; this throws if no image was ever set.
-            temp._displayedImage = (Bitmap)this._displayedImage.Clone();
+            // image; a layer with no image yet gives a clone with none.
+            temp._displayedImage = (Bitmap)this._displayedImage?.Clone();
 			return temp;
 		}
 

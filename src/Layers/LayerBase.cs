@@ -298,7 +298,12 @@ namespace Dordario.Pomrie.Layers
         public virtual bool PreparateDrawing(float magnification, out SizeF drawnSize)
         {
             // Drawn size is the bitmap size times view zoom times layer scale; an unset bitmap
-            // throws here.
+            // cannot be drawn.
+            if (_displayedImage == null)
+            {
+                drawnSize = SizeF.Empty;
+                return false;
+            }
             var width = _displayedImage.Width * magnification * this._magnificationX;
             var height = _displayedImage.Height * magnification * this._magnificationY;
             drawnSize = new SizeF(width, height);

@@ -67,9 +67,9 @@ namespace Dordario.Pomrie.Layers
             layer._stampSize = new Size(this._stampSize.Width, this._stampSize.Height);
             layer._displayGuideFrame = _displayGuideFrame;
             // The bitmap and text settings are copied so the clone can re-render without changing
-            // this layer; a layer with no bitmap or settings throws here.
-            layer._displayedImage = (Bitmap)_displayedImage.Clone();
-            layer._textCondition = _textCondition.Clone();
+            // this layer; a layer with no bitmap or settings yet gives a clone with none.
+            layer._displayedImage = (Bitmap)_displayedImage?.Clone();
+            layer._textCondition = _textCondition?.Clone();
             return layer;
         }
 
@@ -170,11 +170,11 @@ namespace Dordario.Pomrie.Layers
             {
                 // Font size follows the frame across the writing direction; example, a 45 high
                 // horizontal frame gives 4.5, and anything below 3 is raised to 3.
-                _textCondition._FontSezemm = _textCondition._LayoutFrameSize.Height / 10;
+                _textCondition._FontSezemm = _textCondition._LayoutFrameSize.Height / 10f;
             }
             else
             {
-                _textCondition._FontSezemm = _textCondition._LayoutFrameSize.Width / 10;
+                _textCondition._FontSezemm = _textCondition._LayoutFrameSize.Width / 10f;
             }
 
             if (_textCondition._FontSezemm < 3f)

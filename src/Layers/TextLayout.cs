@@ -234,7 +234,7 @@ namespace Dordario.Pomrie.Layers {
         float size;
         float checkSize;
         do {
-          if (aspect <= 0) {
+          if (aspect <= 0 || isoPoint <= 0) {
             return false;
           }
 

@@ -18,9 +18,9 @@ namespace Dordario.Pomrie.Utilities
             }
             else
             {
-                // The cast truncates toward zero. For example, -2.46 gives -24.1, then -24, then
-                // -2.4, then -2.9, and finally -2.
-                int temp = (int)(value * 10.0f + 0.5f);             // 表示の小数点第1位で四捨五入する
+                // Both steps round away from zero, mirroring the positive branch. For example,
+                // -2.46 gives -25.1, then -25, then -2.5, then -3.0, and finally -3.
+                int temp = (int)(value * 10.0f - 0.5f);             // 表示の小数点第1位で四捨五入する
                 float roundInDecimalPoint = ((float)temp) / 10.0f;
                 return (int)(roundInDecimalPoint - 0.5);
             }

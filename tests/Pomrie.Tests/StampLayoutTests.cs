@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Dordario.Pomrie.Layers;
 using Dordario.Pomrie.Types;
 using Dordario.Pomrie.Utilities;
@@ -100,6 +101,62 @@ namespace Dordario.Pomrie.Tests
                 }
             }
             Assert.True(ink > 100);
+        }
+
+        /// <summary>
+        /// A picture hanging 2.46 dots off the left edge is saved 3 dots off, as 2.46 dots in is saved
+        /// 3 in (rounded to 2.5 first, as shown); a frame and a picture with no image yet copy for the
+        /// undo history and are not drawn; text in a 45-dot-high frame gets 4.5 mm letters; text
+        /// without a kept aspect, narrowed and then made long, is laid out.
+        /// </summary>
+        [Fact]
+        public void LayersAtTheEdgeOrWithoutImageOrFittingTextKeepTheirValues()
+        {
+            LayerManager manager = new LayerManager();
+            ImageLayer image = new ImageLayer();
+            image._stampSize = StampSize;
+            image.Image = new Bitmap(60, 30);
+            image.Location = new PointF(-92.46f, 0);
+            manager.AddImageLayer(image);
+            StampLayoutContainer saved = new StampLayoutContainer();
+            saved.SetStampLayout("Printer", new Bitmap(StampSize.Width, StampSize.Height), null, manager);
+            string path = Path.Combine(Path.GetTempPath(), "StampLayoutTestsEdge.lxc");
+            Assert.True(saved.Save(path));
+            StampLayoutContainer loaded = new StampLayoutContainer();
+            Assert.True(loaded.Load(path));
+            string printerName;
+            Size size;
+            LayerManager back;
+            loaded.GetStampLayout(out printerName, out size, out back);
+            Assert.Equal(-93f, back.Layers[0].Location.X);
+
+            LayerManager unset = new LayerManager();
+            unset.AddFrameLayer(new FrameLayer());
+            unset.AddImageLayer(new ImageLayer());
+            LayerManager copy = unset.Clone();
+            Assert.Null(copy.Layers[0]._displayedImage);
+            using (Graphics g = Graphics.FromImage(new Bitmap(StampSize.Width, StampSize.Height)))
+            {
+                Assert.False(copy.Layers[1].DrawImage(g, 1f));
+                Assert.False(copy.Layers[1].DrawBorder(g, 1f));
+
+                FontUtility.EnumInstalledFontFamilies();
+                TextLayer text = new TextLayer();
+                text._stampSize = StampSize;
+                TextConditions param = new TextConditions();
+                param._DisplayedText = "AB";
+                param._FontName = "IPAGothic";
+                param._KeepAspectRatio = false;
+                param._LayoutFrameSize = new Size(0, 45);
+                text.SetTextParameter(param);
+                Assert.Equal(4.5f, text.TextParameter._FontSezemm);
+                text._magnificationX = 0.2f;
+                Assert.True(text.DrawImage(g, 1f));
+                TextConditions longer = param.Clone();
+                longer._DisplayedText = new string('W', 60);
+                text.SetTextParameter(longer);
+                Assert.True(Task.Run(() => text.DrawImage(g, 1f)).Wait(60000));
+            }
         }
     }
 }
