@@ -148,6 +148,7 @@ namespace Dordario.Pomrie.Layers
                     _originalImageRectangleSize = new Size(_originalImageRectangleSize.Height, _originalImageRectangleSize.Width);
                     int width = Math.Max((int)(_textCondition._LayoutFrameSize.Width * _magnificationX), 1);
                     int height = Math.Max((int)(_textCondition._LayoutFrameSize.Height * _magnificationY), 1);
+                    _displayedImage?.Dispose();
                     _displayedImage = new Bitmap(width, height);
                 }
 
@@ -184,6 +185,7 @@ namespace Dordario.Pomrie.Layers
 
             // The bitmap is rebuilt at the frame size each time so the next draw renders into a
             // fresh image.
+            _displayedImage?.Dispose();
             _displayedImage = new Bitmap(_textCondition._LayoutFrameSize.Width, _textCondition._LayoutFrameSize.Height);
             this.PartOriginalSize = _originalImageRectangleSize;
         }

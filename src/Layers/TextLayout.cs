@@ -323,6 +323,8 @@ namespace Dordario.Pomrie.Layers {
           size = DrawLeftToRight(textCondition, canvas, miningFont, joyoFnt, privateFont, aspect, resized);
         }
 
+        miningFont.Dispose();
+        joyoFnt.Dispose();
         return size;
       }
     }
@@ -488,6 +490,7 @@ namespace Dordario.Pomrie.Layers {
 
       // 完了
       g.Dispose();
+      sf.Dispose();
       return virtualSize;
     }
 
@@ -645,6 +648,7 @@ namespace Dordario.Pomrie.Layers {
 
       // 完了
       g.Dispose();
+      sf.Dispose();
       return virtualSize;
     }
 

@@ -715,6 +715,7 @@ namespace Dordario.Pomrie.Types
 			// The background is filled white before the layers are drawn.
 			Brush backBrush = new SolidBrush(Color.White);
 			graphics.FillRectangle(backBrush, 0, 0, width, height);
+			backBrush.Dispose();
 			layerManager.Draw(graphics, stampCenter, 1.0f);
 			graphics.Dispose();
 

@@ -16,6 +16,11 @@ namespace Dordario.Pomrie.Utilities
         private Form _form;
 
         /// <summary>
+        /// The form's enabled state before the guard, given back on Dispose.
+        /// </summary>
+        private bool _formEnabled;
+
+        /// <summary>
         /// ダブルクリックガードクラスを初期化します。
         /// このクラスは、インスタンス生成時に渡した画面オブジェクトを使用不可にし、
         /// インスタンスの破棄時に、その画面オブジェクトの使用可否状態を元に戻します。
@@ -33,6 +38,7 @@ namespace Dordario.Pomrie.Utilities
                 Cursor.Current = Cursors.WaitCursor;
 
                 // 画面にグレーアウトをかける
+                this._formEnabled = this._form.Enabled;
                 this._form.Enabled = false;
             }
         }
@@ -49,7 +55,7 @@ namespace Dordario.Pomrie.Utilities
                 Application.DoEvents();
 
                 // 画面のグレーアウトを解除
-                this._form.Enabled = true;
+                this._form.Enabled = this._formEnabled;
 
                 // マウスカーソルを元に戻す
                 Cursor.Current = Cursors.Default;

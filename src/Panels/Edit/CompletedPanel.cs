@@ -37,6 +37,10 @@ namespace Dordario.Pomrie.Panels.Edit
             {
                 components.Dispose();
             }
+            if (disposing && (_displayedImage != null))
+            {
+                _displayedImage.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -186,6 +186,7 @@ namespace Dordario.Pomrie.Panels.Edit
 					graphics.DrawImage(_maskImage, 0, (pictureBox.Height / 2) - (trimmedHeight / 2), pictureBox.Width, trimmedHeight);
 				}
 
+				graphics.Dispose();
 				//Graphicsを元にBitmapを作成して取り込む
 				pictureBox.Image = image;
 			}
@@ -261,6 +262,11 @@ namespace Dordario.Pomrie.Panels.Edit
 			{
 				//コンポーネントを解放する
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				_image?.Dispose();
+				_maskImage?.Dispose();
 			}
 
 			//基底クラスのメソッドを実行する

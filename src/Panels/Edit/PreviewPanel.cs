@@ -47,6 +47,10 @@ namespace Dordario.Pomrie.Panels.Edit
             {
                 components.Dispose();
             }
+            if (disposing && (_displayedImage != null))
+            {
+                _displayedImage.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -711,8 +715,10 @@ namespace Dordario.Pomrie.Panels.Edit
             try
             {
                 System.Drawing.Imaging.ImageFormat DefaultImageFormat = System.Drawing.Imaging.ImageFormat.Png;
-                Bitmap bitmap = ImageUtility.ConvertRawToBitmap(this._image, this._imageAlfaChannel, this._imageSize);
-                bitmap.Save(path, DefaultImageFormat);
+                using (Bitmap bitmap = ImageUtility.ConvertRawToBitmap(this._image, this._imageAlfaChannel, this._imageSize))
+                {
+                    bitmap.Save(path, DefaultImageFormat);
+                }
                 return true;
             }
             catch
