@@ -32,6 +32,7 @@ namespace Dordario.Pomrie.Canvases {
         public Bitmap EditingImage {
             set {
                 _editingImage = value;
+                PresentMagnification = 1.0f;
 
                 // 編集中の画像の貼り付け開始点を算出
                 _imagePosition = new Point(
@@ -42,7 +43,7 @@ namespace Dordario.Pomrie.Canvases {
                 if (_editingImage.Width > _editingImage.Height) {
                     // The image is first centred at 1x. If its longer side exceeds the box, it is
                     // scaled to fit that side and recentred: 1456 wide in a 728 box gives 0.5.
-                    // Otherwise the magnification keeps its previous value.
+                    // Otherwise it stays at 1x.
                     if (_editingImage.Width > _pictureBox.Width) {
                         PresentMagnification = (float)_pictureBox.Width / (float)_editingImage.Width;
                         Size tempSize = new Size(
@@ -241,6 +242,9 @@ namespace Dordario.Pomrie.Canvases {
         /// 編集中の画像の倍率をセットします。
         /// </summary>
         public override void ChangePictureBoxSize(float magnification) {
+            if (_editingImage == null) {
+                return;
+            }
             // The image centre is taken before the magnification changes, so the new size grows or
             // shrinks around it.
             Point imageCentPoint = new Point(
@@ -290,6 +294,9 @@ namespace Dordario.Pomrie.Canvases {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void PictureBox_MouseDoubleClick(object sender, MouseEventArgs e) {
+            if (_editingImage == null) {
+                return;
+            }
             // Scales the whole image to fit inside the frame, touching it on one axis. A 400x800
             // image and a 300x200 frame give 200/800 = 0.25, so the image shows as 100x200.
             float rateImage = (float)_editingImage.Width / (float)_editingImage.Height;
@@ -314,7 +321,7 @@ namespace Dordario.Pomrie.Canvases {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void PictureBox_MouseMove(object sender, MouseEventArgs e) {
-            if (_dragingOnPictureBox) {
+            if (_dragingOnPictureBox && _editingImage != null) {
                 int moveX = e.X - _dragingPosition.X;
                 int moveY = e.Y - _dragingPosition.Y;
 
@@ -376,6 +383,9 @@ namespace Dordario.Pomrie.Canvases {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void PictureBox_MouseWheel(object sender, MouseEventArgs e) {
+            if (_editingImage == null) {
+                return;
+            }
             // 計算前にマウスカーソルからの位置情報を割合で算出
             float pw = (e.X - _imagePosition.X) / (_editingImage.Width * PresentMagnification);
             float ph = (e.Y - _imagePosition.Y) / (_editingImage.Height * PresentMagnification);
@@ -456,6 +466,8 @@ namespace Dordario.Pomrie.Canvases {
             // The 2 px outline sits one pixel outside the frame so it does not cover the cropped
             // area.
             graphicFrame.DrawRectangle(penLine, frameLeft - 1, frameTop - 1, frameSize.Width + 1, frameSize.Height + 1);
+            brush.Dispose();
+            penLine.Dispose();
             graphicFrame.Dispose();
         }
 
@@ -502,6 +514,9 @@ namespace Dordario.Pomrie.Canvases {
         /// </summary>
         /// <param name="magnification">拡大・縮小率</param>
         private void ReduceAndExpand(float magnification) {
+            if (_editingImage == null) {
+                return;
+            }
             // 計算前に中心座標からの位置情報を割合で算出
             Point imageCentPoint = new Point(
                 _imagePosition.X + (int)(_editingImage.Width * PresentMagnification / 2),

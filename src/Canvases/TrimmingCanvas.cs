@@ -73,7 +73,11 @@ namespace Dordario.Pomrie.Canvases
                 _originalImage = (Image)value.image;
                 Size trimmingSize = ApplicationConfig.SelectedStamp.TrimmingSize;
                 Size stampSize = ApplicationConfig.SelectedStamp.StampSize;
-                float enlarge = trimmingSize.Width / stampSize.Width;
+                float enlarge = (float)trimmingSize.Width / (float)stampSize.Width;
+                if (_editingImage != null)
+                {
+                    _editingImage.Dispose();
+                }
                 _editingImage = ImageUtility.GetCrropedImage(_trimingImagePacket, enlarge);
                 InvalidateScreen();
             }
@@ -209,8 +213,9 @@ namespace Dordario.Pomrie.Canvases
             maskMapArray = new Byte[stampWidth * stampHeight];
 
             List<HandDrawStroke> strokes = HandStrokes.Strokes;
-            // With no strokes the library is not called, and the whole mask is set to 255 below.
-            if (strokes.Count > 0)
+            // With no strokes left after undo the library is not called, and the whole mask is set
+            // to 255 below.
+            if (strokes.Count + UndoRedoPoint > 0)
             {
                 StampImage srcArg = new StampImage();
                 // Both arrays are pinned only inside these fixed blocks. The library must be done
@@ -387,7 +392,7 @@ namespace Dordario.Pomrie.Canvases
         {
             Size trimmingSize = ApplicationConfig.SelectedStamp.TrimmingSize;
             Size stampSize = ApplicationConfig.SelectedStamp.StampSize;
-            float enlarge = trimmingSize.Width / stampSize.Width;
+            float enlarge = (float)trimmingSize.Width / (float)stampSize.Width;
 
             PointF imageCenter = new PointF(imageSize.Width / 2.0F, imageSize.Height / 2.0F);
             Brush background = Brushes.White;
@@ -483,6 +488,8 @@ namespace Dordario.Pomrie.Canvases
                 _drawPen = new Pen(_drawBrush, 2F);
 
                 DrawHandDrawingStrokes(g, enlarge, imageCenter);
+                _drawBrush.Dispose();
+                _drawPen.Dispose();
                 _drawBrush = tmpBrush;
                 _drawPen = tmpPen;
             }
@@ -611,11 +618,14 @@ namespace Dordario.Pomrie.Canvases
 
         private void TrimmingControl_Resize(object sender, EventArgs e)
         {
-            // Resets the picture box, then applies the current zoom again as a factor of 1, so
-            // size and scroll are recomputed for the new control size.
+            // Resets the picture box, then, once a packet is set, applies the current zoom again as
+            // a factor of 1, so size and scroll are recomputed for the new control size.
             _pictureBox.Size = Size;
-            float presenytMagnification = Magnification;
-            Magnification = presenytMagnification;
+            if (_trimingImagePacket != null)
+            {
+                float presenytMagnification = Magnification;
+                Magnification = presenytMagnification;
+            }
         }
 
         private void PictureBox_MouseDown(object sender, MouseEventArgs e)

@@ -201,11 +201,11 @@ namespace Dordario.Pomrie.Canvases
 			{
 				if (oneStroke.StrokeType)
 				{
-					color = new SolidBrush(Color.White); // 白を消し
+					color = Brushes.White; // 白を消し
 				}
 				else
 				{
-					color = new SolidBrush(Color.Gray); // 修復はセルパートの塗りつぶし
+					color = Brushes.Gray; // 修復はセルパートの塗りつぶし
 				}
 			}
 			return color;
@@ -226,10 +226,13 @@ namespace Dordario.Pomrie.Canvases
 		private void TrimmingCorrectionCanvas_Resize(object sender, EventArgs e)
 		{
 			this._pictureBox.Size = this.Size;
-			float currentMagnification = base.Magnification;
-			// Re-setting the same magnification passes a factor of 1, so the picture box is
-			// resized and redrawn without changing the zoom.
-			this.Magnification = currentMagnification; //現在の倍率をキープし、ReduceAndExpandを実行させ、再描画
+			if (this._trimingImagePacket != null)
+			{
+				float currentMagnification = base.Magnification;
+				// Re-setting the same magnification passes a factor of 1, so the picture box is
+				// resized and redrawn without changing the zoom.
+				this.Magnification = currentMagnification; //現在の倍率をキープし、ReduceAndExpandを実行させ、再描画
+			}
 		}
 
 		/// <summary>
@@ -353,8 +356,10 @@ namespace Dordario.Pomrie.Canvases
 							, targetBmp.Height
 							);
 					}
+					tBrush.Dispose();
 					targetBmp.MakeTransparent(Color.Gray);
 					_pastMagnification = this.PresentMagnification;
+					_pastMaskImage.Dispose();
 					_pastMaskImage = (Bitmap)targetBmp.Clone();
 					maskImage = targetBmp;
 				}
@@ -385,6 +390,7 @@ namespace Dordario.Pomrie.Canvases
 								, drawImageSize.Height * pictureAdjustmentMagnification
 								);
 						}
+						_pastImage.Dispose();
 						_pastImage = (Bitmap)comoBmp.Clone();
 						comoImage = comoBmp;
 					}
@@ -415,9 +421,19 @@ namespace Dordario.Pomrie.Canvases
 			{
 				Brush backgroundBrush = new SolidBrush(Color.White); //白で壁画を塗りつぶし
 				g.FillRectangle(backgroundBrush, new Rectangle(new Point(), imageSize));
+				backgroundBrush.Dispose();
 				g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 				g.DrawImage(comoImage, 0, 0);
 				g.DrawImage(maskImage, 0, 0);
+			}
+			// The layers just rebuilt are drawn once; the kept copies are reused next time.
+			if (maskImage != _pastMaskImage)
+			{
+				maskImage.Dispose();
+			}
+			if (comoImage != _pastImage)
+			{
+				comoImage.Dispose();
 			}
 		}
 
@@ -430,6 +446,7 @@ namespace Dordario.Pomrie.Canvases
 			// handled by one mapping below.
 			ColorMap[] cm1 = {new ColorMap(){OldColor = Color.Black, NewColor = Color.White}};
 			Bitmap trimingMaskImage = ImageUtility.SwapColor(rawMask, cm1);
+			rawMask.Dispose();
 
 			Bitmap restoreImage = new Bitmap(this._trimingImagePacket.stampSize.Width, this._trimingImagePacket.stampSize.Height);	
             // Strokes recorded at display scale are drawn back at stamp scale. A DisplayRate of 2
@@ -485,6 +502,7 @@ namespace Dordario.Pomrie.Canvases
 				{
 					Brush backgroundBrush = new SolidBrush(Color.White); //白で壁画を塗りつぶし
 					g.FillRectangle(backgroundBrush, 0, 0, stampSize.Width, stampSize.Height);
+					backgroundBrush.Dispose();
 					g.DrawImage(canvasBitmap, 0, 0, stampSize.Width, stampSize.Height);
 					canvasBitmap.Dispose();
 				}

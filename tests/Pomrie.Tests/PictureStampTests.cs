@@ -88,6 +88,27 @@ namespace Dordario.Pomrie.Tests
         public void WithoutTraceEverythingIsKept()
         {
             Assert.All(CutOut(null), b => Assert.Equal(255, b));
+            // a trace that is undone leaves nothing traced
+            byte[] mask = null;
+            Ui.WithDialogs(() => mask = CutOut(new[] { new PointF(-200, 0), new PointF(200, 0) }, true));
+            Assert.All(mask, b => Assert.Equal(255, b));
+        }
+
+        [Fact]
+        public void CanvasesTakeTheMouseAndLayoutBeforeTheirPicture()
+        {
+            _form.Show();
+            CroppingCanvas crop = new CroppingCanvas();
+            _form.Controls.Add(crop);
+            Control box = crop.Controls.Find("_pictureBox", true)[0];
+            // wheel, double-click and drag on the crop with no picture yet
+            foreach (string method in new[] { "OnMouseWheel", "OnMouseDoubleClick", "OnMouseDown", "OnMouseMove" })
+            {
+                Ui.Raise(box, method, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 120));
+            }
+            // the cut-out and its correction laid out before their packet comes
+            _form.Controls.Add(new TrimmingCanvas { Dock = DockStyle.Fill });
+            _form.Controls.Add(new TrimmingCorrectionCanvas { Dock = DockStyle.Fill });
         }
 
         [Fact]
@@ -100,10 +121,10 @@ namespace Dordario.Pomrie.Tests
         }
 
         /// <summary>
-        /// Cuts a red disc on white out of the frame with the given trace; returns the mask, or
-        /// null when the canvas refuses.
+        /// Cuts a red disc on white out of the frame with the given trace, undone if asked; returns
+        /// the mask, or null when the canvas refuses.
         /// </summary>
-        private byte[] CutOut(System.Collections.Generic.IEnumerable<PointF> trace)
+        private byte[] CutOut(System.Collections.Generic.IEnumerable<PointF> trace, bool undone = false)
         {
             StampInfo stamp = ApplicationConfig.SelectedStamp;
             Bitmap picture = new Bitmap(120, 120);
@@ -130,6 +151,10 @@ namespace Dordario.Pomrie.Tests
                     stroke.AddStroke(point, Brushes.Red);
                 }
                 canvas.HandStrokes.AddStroke(stroke);
+            }
+            if (undone)
+            {
+                canvas.Undo();
             }
 
             TrimmingPacket packet = canvas.CreatePacket();
