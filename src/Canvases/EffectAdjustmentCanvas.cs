@@ -214,6 +214,7 @@ namespace Dordario.Pomrie.Canvases
                         }
                     }
                 }
+                handStrokeImage.Dispose();
             }
 
             return new EffectAdjustmentPacket
@@ -337,6 +338,7 @@ namespace Dordario.Pomrie.Canvases
                     // White is filled first so transparent parts of the effected image appear
                     // white, the same as in the exported image.
                     g.FillRectangle(whiteBrush, 0, 0, imageSize.Width, imageSize.Height);
+                    whiteBrush.Dispose();
                     g.DrawImage(_effectedImage, 0, 0, imageSize.Width, imageSize.Height);
                     if (_displayMode == DisplayMode.EnableHandStroke)
                     {
@@ -344,6 +346,7 @@ namespace Dordario.Pomrie.Canvases
                         // strokes are drawn above it.
                         var transparent = new SolidBrush(Color.FromArgb(128, Color.Gray));
                         g.FillRectangle(transparent, 0, 0, _pictureBox.Width, _pictureBox.Height);
+                        transparent.Dispose();
                     }
                     g.DrawImage(imageCanvas, 0, 0);
                 }
@@ -370,6 +373,7 @@ namespace Dordario.Pomrie.Canvases
                 {
                     var whiteBrush = new SolidBrush(Color.White);
                     g.FillRectangle(whiteBrush, 0, 0, stampSize.Width, stampSize.Height);
+                    whiteBrush.Dispose();
                     g.DrawImage(_effectedImage, 0, 0, stampSize.Width, stampSize.Height);
                     g.DrawImage(handStrokeBitmap, 0, 0, stampSize.Width, stampSize.Height);
                 }
@@ -448,6 +452,8 @@ namespace Dordario.Pomrie.Canvases
         private void EffectAdjustmentControl_Load(object sender, EventArgs e)
         {
             OriginalPictureBoxSize = _pictureBox.Size = this.Size;
+            // InitializeComponent attaches the handler already; detaching first keeps it to one.
+            _pictureBox.MouseWheel -= PictureBox_MouseWheel;
             _pictureBox.MouseWheel += PictureBox_MouseWheel;
             ChangeHandDrawToPen(false);
         }

@@ -77,5 +77,19 @@ namespace Dordario.Pomrie.Tests
 
             Assert.Equal(15, images.Count);
         }
+
+        [Fact]
+        public void OneWheelNotchZoomsOneStep()
+        {
+            using (var form = new Form())
+            {
+                var canvas = new EffectAdjustmentCanvas { HandStrokes = new HandDrawStrokes() };
+                form.Controls.Add(canvas);
+                form.Show();
+                canvas.EffectingImagePacket = Picture();
+                Ui.Raise(canvas.Controls.Find("_pictureBox", true)[0], "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 60, 60, 120));
+                Assert.Equal(1 + SystemInformation.MouseWheelScrollLines * 0.02f, canvas.PresentMagnification, 4);
+            }
+        }
     }
 }
