@@ -27,6 +27,9 @@ namespace Dordario.Pomrie.Canvases
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			if (disposing && (_originalImage != null)) {
+				_originalImage.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

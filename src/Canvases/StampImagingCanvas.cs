@@ -924,6 +924,11 @@ namespace Dordario.Pomrie.Canvases
                     // 手書きの座標を再描画する
                     drawImageContext.DrawImage(handImage, 0, 0);
                  }
+                // Kept only when it is handed out as handStrokeImage.
+                if (handStrokeImage == null)
+                {
+                    handImage.Dispose();
+                }
               
                 // The picture box is scaled by the magnification here, and CreatePacket puts the
                 // old size back.
