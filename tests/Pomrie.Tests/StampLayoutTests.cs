@@ -55,13 +55,11 @@ namespace Dordario.Pomrie.Tests
             return manager;
         }
 
-        [Fact]
-        public void StampSavesAndLoadsBackWithItsLayers()
+        /// <summary>
+        /// Saves the layers and hand strokes as a .lxc and loads them back at the stamp's size.
+        /// </summary>
+        private static StampLayoutContainer SaveAndLoad(LayerManager manager, Bitmap hand, out LayerManager back)
         {
-            LayerManager manager = BuildStamp();
-            Bitmap hand = new Bitmap(StampSize.Width, StampSize.Height);
-            hand.SetPixel(10, 10, Color.Black);
-
             StampLayoutContainer saved = new StampLayoutContainer();
             saved.SetStampLayout("Printer", new Bitmap(StampSize.Width, StampSize.Height), hand, manager);
             string path = Path.Combine(Path.GetTempPath(), "StampLayoutTests.lxc");
@@ -71,10 +69,20 @@ namespace Dordario.Pomrie.Tests
             Assert.True(loaded.Load(path));
             string printerName;
             Size size;
-            LayerManager back;
             loaded.GetStampLayout(out printerName, out size, out back);
-
             Assert.Equal(StampSize, size);
+            return loaded;
+        }
+
+        [Fact]
+        public void StampSavesAndLoadsBackWithItsLayers()
+        {
+            LayerManager manager = BuildStamp();
+            Bitmap hand = new Bitmap(StampSize.Width, StampSize.Height);
+            hand.SetPixel(10, 10, Color.Black);
+
+            LayerManager back;
+            StampLayoutContainer loaded = SaveAndLoad(manager, hand, out back);
             Assert.Equal(new[] { typeof(FrameLayer), typeof(ImageLayer), typeof(TextLayer), typeof(HandLayer) },
                          back.Layers.Select(l => l.GetType()));
             for (int i = 0; i < 3; i++)
@@ -118,16 +126,8 @@ namespace Dordario.Pomrie.Tests
             image.Image = new Bitmap(60, 30);
             image.Location = new PointF(-92.46f, 0);
             manager.AddImageLayer(image);
-            StampLayoutContainer saved = new StampLayoutContainer();
-            saved.SetStampLayout("Printer", new Bitmap(StampSize.Width, StampSize.Height), null, manager);
-            string path = Path.Combine(Path.GetTempPath(), "StampLayoutTestsEdge.lxc");
-            Assert.True(saved.Save(path));
-            StampLayoutContainer loaded = new StampLayoutContainer();
-            Assert.True(loaded.Load(path));
-            string printerName;
-            Size size;
             LayerManager back;
-            loaded.GetStampLayout(out printerName, out size, out back);
+            SaveAndLoad(manager, null, out back);
             Assert.Equal(-93f, back.Layers[0].Location.X);
 
             LayerManager unset = new LayerManager();
