@@ -278,8 +278,7 @@ namespace Dordario.Pomrie.Types
 			// MakeStampImage does. A zero width or height throws from the Bitmap constructor.
 			if (layerList == null || layerList.Count == 0)
 			{
-				Bitmap bitmap=new Bitmap(_stampSize.Width,_stampSize.Height);
-				return bitmap;
+				return new Bitmap(_stampSize.Width,_stampSize.Height);
 			}
 
 			string printerName;
