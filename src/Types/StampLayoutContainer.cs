@@ -632,8 +632,8 @@ namespace Dordario.Pomrie.Types
 					// The magnification is the stored layer size divided by the bitmap's own size.
 					// Example: a 100-pixel bitmap stored with width 50 gives 0.5. A zero-sized
 					// bitmap divides by zero here and gives Infinity or NaN.
-					layer._magnificationX = (float)((float)layerInfo.Size.Width / (float)image.Width);
-					layer._magnificationY = (float)((float)layerInfo.Size.Height / (float)image.Height);
+					layer._magnificationX = (float)layerInfo.Size.Width / (float)image.Width;
+					layer._magnificationY = (float)layerInfo.Size.Height / (float)image.Height;
 					layer._stampSize = _stampSize;
 					layer.Transparent = layerInfo.Transparent;
 					layers.Layers.Add(layer);
@@ -648,8 +648,8 @@ namespace Dordario.Pomrie.Types
 					layer.Location = layerInfo.Location;
 					layer.PartOriginalSize = image.Size;
 					layer._displayedImage = (Bitmap)image;
-					layer._magnificationX = (float)((float)layerInfo.Size.Width / (float)image.Width);
-					layer._magnificationY = (float)((float)layerInfo.Size.Height / (float)image.Height);
+					layer._magnificationX = (float)layerInfo.Size.Width / (float)image.Width;
+					layer._magnificationY = (float)layerInfo.Size.Height / (float)image.Height;
 					layer.Rotation = layerInfo.Rotation;
 					layer.Transparent = layerInfo.Transparent;
 					layers.Layers.Add(layer);
