@@ -7,7 +7,7 @@ using Dordario.Pomrie.Types;
 using System.ComponentModel;
 
 
-namespace  Dordario.Pomrie .Panels.Edit
+namespace Dordario.Pomrie.Panels.Edit
 {
     /// <summary>
     /// Base class for edit panels. Every hook here does nothing or allows the action, and each
