@@ -90,7 +90,7 @@ namespace Dordario.Pomrie.Controls
 		/// 枠オプションの配置情報に合わせてコントロールを配置します。
 		/// </summary>
 		/// <param name="info">枠オプションの配置情報</param>
-		public void UpdateEfectPlacementInfo(EffectPlacementInfo info)
+		public void UpdateEffectPlacementInfo(EffectPlacementInfo info)
 		{
 			// Batches the visibility and location changes below into a single layout pass.
 			SuspendLayout();

@@ -36,7 +36,7 @@ namespace Dordario.Pomrie.Controls
         /// are shown again at their given positions. A disabled effect therefore stays hidden but
         /// still holds its default value.
         /// </summary>
-        public void UpdateEfectPlacementInfo(EffectPlacementInfo info)
+        public void UpdateEffectPlacementInfo(EffectPlacementInfo info)
         {
             // Layout is suspended so the visibility and position changes apply in one pass.
             this.SuspendLayout();

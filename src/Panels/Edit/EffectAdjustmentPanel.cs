@@ -250,8 +250,8 @@ namespace Dordario.Pomrie.Panels.Edit
             _adjustmentToolBox.Size = new Size(_adjustmentToolBox.Size.Width, info.AdjustmentToolBoxHeight);
 
             _adjustmentToolBox.UpdateEffectPlacementInfo(info);
-            _edgeToolBox.UpdateEfectPlacementInfo(info);
-            _stampToolBox.UpdateEfectPlacementInfo(info);
+            _edgeToolBox.UpdateEffectPlacementInfo(info);
+            _stampToolBox.UpdateEffectPlacementInfo(info);
 
             // The panel always opens in Adjustment mode with the radio button checked to match.
             _adjustmentButton.Checked = true;
