@@ -115,7 +115,7 @@ namespace Dordario.Pomrie.Prints
             }
         }
 
-        protected void RaisePrintEroor(PrintErrorEventArgs e)
+        protected void RaisePrintError(PrintErrorEventArgs e)
         {
             if (PrintError != null)
             {
