@@ -112,7 +112,7 @@ namespace Dordario.Pomrie.Dialogs
 			this.Name = "PrinterSelectionDialog";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "プリンター選択";
-			this.Load += new System.EventHandler(this.PrinterSelectionDialogcs_Load);
+			this.Load += new System.EventHandler(this.PrinterSelectionDialog_Load);
 			this.ResumeLayout(false);
 
 		}

@@ -98,7 +98,7 @@ namespace Dordario.Pomrie.Dialogs
 			}
 		}
 
-		private void PrinterSelectionDialogcs_Load(object sender, EventArgs e)
+		private void PrinterSelectionDialog_Load(object sender, EventArgs e)
 		{
 			_printerListView.Columns[0].Width = _printerListView.ClientSize.Width / 2;
 			_printerListView.Columns[1].Width = _printerListView.ClientSize.Width / 2;
