@@ -75,10 +75,10 @@ namespace Dordario.Pomrie.Configurations
                         stampInfo.Size = size;
 
                         XmlElement elementStampSize = nodeStampInfo.SelectSingleNode("StampSize") as XmlElement;
-                        Size sizeDisplay = new Size();
-                        sizeDisplay.Width = Convert.ToInt32((elementStampSize.SelectSingleNode("Width")).InnerText);
-                        sizeDisplay.Height = Convert.ToInt32((elementStampSize.SelectSingleNode("Height")).InnerText);
-                        stampInfo.StampSize = sizeDisplay;
+                        Size stampSize = new Size();
+                        stampSize.Width = Convert.ToInt32((elementStampSize.SelectSingleNode("Width")).InnerText);
+                        stampSize.Height = Convert.ToInt32((elementStampSize.SelectSingleNode("Height")).InnerText);
+                        stampInfo.StampSize = stampSize;
 
                         XmlElement elementDisplaySize = nodeStampInfo.SelectSingleNode("DisplaySize") as XmlElement;
                         Size displaySize = new Size();
