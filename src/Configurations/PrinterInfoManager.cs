@@ -197,14 +197,14 @@ namespace Dordario.Pomrie.Configurations
                         nodeSizeDisplay.AppendChild(nodeLengthDisplay);
                         nodeInfo.AppendChild(nodeSizeDisplay);
 
-                        XmlElement nodeTrimmiSize = doc.CreateElement("TrimmingSize");
+                        XmlElement nodeSizeTrimming = doc.CreateElement("TrimmingSize");
                         XmlElement nodeWidthTrimming = doc.CreateElement("Width");
                         nodeWidthTrimming.InnerText = stampInfo.TrimmingSize.Width.ToString();
-                        nodeTrimmiSize.AppendChild(nodeWidthTrimming);
+                        nodeSizeTrimming.AppendChild(nodeWidthTrimming);
                         XmlElement nodeLengthTrimming = doc.CreateElement("Height");
                         nodeLengthTrimming.InnerText = stampInfo.TrimmingSize.Height.ToString();
-                        nodeTrimmiSize.AppendChild(nodeLengthTrimming);
-                        nodeInfo.AppendChild(nodeTrimmiSize);
+                        nodeSizeTrimming.AppendChild(nodeLengthTrimming);
+                        nodeInfo.AppendChild(nodeSizeTrimming);
 
                         XmlElement nodeFolderName = doc.CreateElement("FolderName");
                         nodeFolderName.InnerText = stampInfo.FolderName;
