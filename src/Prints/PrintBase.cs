@@ -266,7 +266,7 @@ namespace Dordario.Pomrie.Prints
                 {
                     // A failed wait with cover 0x00 is treated as a timeout and reported without
                     // an exception object; any other cover value is reported as an error.
-                    if (cover == 0x00)
+                    if (cover == PrintControlBase.PRINTER_WAIT_TIMEOUT)
                     {
                         // 待ち処理でタイムアウトが発生した。
                         errorInfo.SetError(PrinterErrorPhaseType.Error4, PrinterErrorType.D, "メディア挿入待ちでタイムアウトが発生しました");
@@ -285,7 +285,7 @@ namespace Dordario.Pomrie.Prints
                 }
 
                 // Printer cover opening and colsing
-                if (cover == 0xFE)
+                if (cover == PrintControlBase.PRINTER_WAIT_CANCEL)
                 {
                     // Cancelled Event
                     result = _printControl.InsertMedia(MediaCancel);
