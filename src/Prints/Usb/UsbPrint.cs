@@ -96,7 +96,7 @@ namespace Dordario.Pomrie.Prints.Usb
                 else
                 {
                     // 設定するデータをコピーする
-                    if (setData.Length < 384)
+                    if (setData.Length < WifiDataSize)
                     {
                         // Input shorter than 384 bytes is zero-padded, and longer input is cut
                         // off, so the printer always receives exactly 384 bytes.
