@@ -781,12 +781,12 @@ namespace Dordario.Pomrie.Prints
 						Console.WriteLine(strMethod);
 						// 0 equals PRINTER_WAIT_TIMEOUT and ends the wait with false. 1 equals
 						// PRINTER_WAIT_NOTMEDIA and means poll again after the interval.
-						if (mediaData == 0)
+						if (mediaData == PRINTER_WAIT_TIMEOUT)
 						{
 							retValue = false;
 							return retValue;
 						}
-						else if (mediaData == 1)
+						else if (mediaData == PRINTER_WAIT_NOTMEDIA)
 						{
 							;
 						}
