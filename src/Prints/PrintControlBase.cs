@@ -579,7 +579,7 @@ namespace Dordario.Pomrie.Prints
 			bool retValue = false;
 			// status is reset first, so it reads PRINTER_ERROR_NONE on every path that does not
 			// set it.
-			status = 0x0000;
+			status = PRINTER_ERROR_NONE;
 
 			SendCommand(PrinterCommandId.PrinterStatus, PrinterCommandFlag.Get, 0, null);
 			_communication.ReadDevice(recvHeader, recvHeader.Length);
@@ -916,7 +916,7 @@ namespace Dordario.Pomrie.Prints
 			byte[] recvHeader = new byte[HeaderSize];
 			byte[] recvBody = new byte[HeaderSize + 3];
 			bool retValue = false;
-			body = 0x0000;
+			body = PRINTER_ERROR_NONE;
 
 			SendCommand(PrinterCommandId.PrintStart, PrinterCommandFlag.Set, 0, null);
 			_communication.ReadDevice(recvHeader, recvHeader.Length);
@@ -1001,7 +1001,7 @@ namespace Dordario.Pomrie.Prints
 			byte[] recvHeader = new byte[HeaderSize];
 			byte[] recvBody = new byte[HeaderSize + 3];
 			bool retValue = false;
-			retBody = 0x0000;
+			retBody = PRINTER_ERROR_NONE;
 
 			// ループ
 			do
@@ -1143,7 +1143,7 @@ namespace Dordario.Pomrie.Prints
 			byte[] recvHeader = new byte[HeaderSize];
 			byte[] recvBody = new byte[HeaderSize + 3];
 			bool retValue = false;
-			retBody = 0x0000;
+			retBody = PRINTER_ERROR_NONE;
 
 			// ループ
 			do
