@@ -279,13 +279,13 @@ namespace Dordario.Pomrie.Prints
 				strMethod += ":>Command Compare Error";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x06)
+			else if (recvHeader[2] == (byte)PrinterResult.Ack)
 			{
 				// 正常終了
 				strMethod += ":>ACK";
 				retValue = true;
 			}
-			else if (recvHeader[2] == 0x15)
+			else if (recvHeader[2] == (byte)PrinterResult.Nak)
 			{
 				// 異常終了
 				strMethod += ":>NAK";
@@ -325,13 +325,13 @@ namespace Dordario.Pomrie.Prints
 				strMethod += ":>Command Compare Error";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x06)
+			else if (recvHeader[2] == (byte)PrinterResult.Ack)
 			{
 				// 正常終了
 				strMethod += ":>ACK";
 				retValue = true;
 			}
-			else if (recvHeader[2] == 0x15)
+			else if (recvHeader[2] == (byte)PrinterResult.Nak)
 			{
 				// 異常終了
 				strMethod += ":>NAK";
@@ -375,7 +375,7 @@ namespace Dordario.Pomrie.Prints
 				Console.WriteLine(strMethod);
 				return false;
 			}
-			if (recvHeader[2] != 0x06)
+			if (recvHeader[2] != (byte)PrinterResult.Ack)
 			{
 				strMethod += ":Return Code [" + recvHeader[2].ToString("X2") + "]";
 				Console.WriteLine(strMethod);
@@ -532,7 +532,7 @@ namespace Dordario.Pomrie.Prints
 				Console.WriteLine(strMethod);
 				return false;
 			}
-			if (recvHeader[2] != 0x06)
+			if (recvHeader[2] != (byte)PrinterResult.Ack)
 			{
 				strMethod += ":Return Code [" + recvHeader[2].ToString("X2") + "]";
 				Console.WriteLine(strMethod);
@@ -592,7 +592,7 @@ namespace Dordario.Pomrie.Prints
 				strMethod += ":>Command Compare Error";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x06)
+			else if (recvHeader[2] == (byte)PrinterResult.Ack)
 			{
 				// ACKの場合はその場で終了
 				strMethod += ":>ACK";
@@ -608,13 +608,13 @@ namespace Dordario.Pomrie.Prints
 				{
 					_communication.ReadDevice(readBuff, dataLen);
 					statusData = (ushort)IPAddress.NetworkToHostOrder((short)BitConverter.ToUInt16(readBuff, 0));
-					if (recvHeader[2] == 0x04)
+					if (recvHeader[2] == (byte)PrinterResult.Eot)
 					{
 						// 正常時はEOT
 						strMethod += ":>EOT [" + statusData.ToString("X4") + "]";
 						status = statusData;
 					}
-					else if (recvHeader[2] == 0x15)
+					else if (recvHeader[2] == (byte)PrinterResult.Nak)
 					{
 						// ステータスエラー時はNAK
 						strMethod += ":>NAK [" + statusData.ToString("X4") + "]";
@@ -675,18 +675,18 @@ namespace Dordario.Pomrie.Prints
 				strMethod += ":>Command Compare Error";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x15)
+			else if (recvHeader[2] == (byte)PrinterResult.Nak)
 			{
 				strMethod += ":>NCK";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x04)
+			else if (recvHeader[2] == (byte)PrinterResult.Eot)
 			{
 				strMethod += ":>EOT";
 				// EOT counts as a refusal, like NAK. Only ACK means the request was accepted.
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x06)
+			else if (recvHeader[2] == (byte)PrinterResult.Ack)
 			{
 				strMethod += ":>ACK";
 				retValue = true;
@@ -732,7 +732,7 @@ namespace Dordario.Pomrie.Prints
 					return retValue;
 				}
 
-				if (recvHeader[2] == 0x06)
+				if (recvHeader[2] == (byte)PrinterResult.Ack)
 				{
 					// 正常終了時はBODYのデータを取る
 					retValue = true;
@@ -759,7 +759,7 @@ namespace Dordario.Pomrie.Prints
 					Console.WriteLine(strMethod);
 					return retValue;
 				}
-				else if (recvHeader[2] == 0x04)
+				else if (recvHeader[2] == (byte)PrinterResult.Eot)
 				{
 					// EOT
 					strMethod += ":>EOT";
@@ -853,7 +853,7 @@ namespace Dordario.Pomrie.Prints
 					Console.WriteLine(strMethod);
 					return retValue;
 				}
-				if (recvHeader[2] == 0x15)
+				if (recvHeader[2] == (byte)PrinterResult.Nak)
 				{
 					// NAK
 					strMethod += ":>NAK";
@@ -879,7 +879,7 @@ namespace Dordario.Pomrie.Prints
 				_communication.ReadDevice(recvBody, dataLen);
 				mediaData = recvBody[0];
 				body = mediaData;
-				if (recvHeader[2] == 0x06)
+				if (recvHeader[2] == (byte)PrinterResult.Ack)
 				{
 					// ACK
 					strMethod += ":>ACK [" + mediaData.ToString("X2") + "]";
@@ -896,7 +896,7 @@ namespace Dordario.Pomrie.Prints
 					}
 				}
 			}
-			while (recvHeader[2] != 0x04);
+			while (recvHeader[2] != (byte)PrinterResult.Eot);
 			// EOT
 			strMethod += ":>EOT [" + mediaData.ToString("X2") + "]";
 			Console.WriteLine(strMethod);
@@ -931,7 +931,7 @@ namespace Dordario.Pomrie.Prints
 				Console.WriteLine(strMethod);
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x15)
+			else if (recvHeader[2] == (byte)PrinterResult.Nak)
 			{
 				// エラー発生
 				strMethod += ":>NAK : Error";
@@ -939,7 +939,7 @@ namespace Dordario.Pomrie.Prints
 				body = PRINTER_ERROR_PROTOCOL;
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x04)
+			else if (recvHeader[2] == (byte)PrinterResult.Eot)
 			{
 				// EOT
 				short dataLen = IPAddress.NetworkToHostOrder((short)BitConverter.ToUInt16(recvHeader, 3));
@@ -972,7 +972,7 @@ namespace Dordario.Pomrie.Prints
 					retValue = false;
 				}
 			}
-			else if (recvHeader[2] == 0x06)
+			else if (recvHeader[2] == (byte)PrinterResult.Ack)
 			{
 				strMethod += ":>ACK";
 				Console.WriteLine(strMethod);
@@ -1022,7 +1022,7 @@ namespace Dordario.Pomrie.Prints
 					retValue = false;
 					break;
 				}
-				if (recvHeader[2] == 0x04)
+				if (recvHeader[2] == (byte)PrinterResult.Eot)
 				{
 					// EOT
 					retValue = false;
@@ -1053,7 +1053,7 @@ namespace Dordario.Pomrie.Prints
 					break;
 				}
 
-				else if (recvHeader[2] == 0x06)
+				else if (recvHeader[2] == (byte)PrinterResult.Ack)
 				{
 					// ACK
 					strMethod += ":>ACK";
@@ -1062,7 +1062,7 @@ namespace Dordario.Pomrie.Prints
 					retValue = true;
 					break;
 				}
-				else if (recvHeader[2] == 0x15)
+				else if (recvHeader[2] == (byte)PrinterResult.Nak)
 				{
 					// NAK
 					strMethod += ":>NAK";
@@ -1107,17 +1107,17 @@ namespace Dordario.Pomrie.Prints
 				strMethod += ":>Command Compare Error";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x15)
+			else if (recvHeader[2] == (byte)PrinterResult.Nak)
 			{
 				strMethod += ":>NCK";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x04)
+			else if (recvHeader[2] == (byte)PrinterResult.Eot)
 			{
 				strMethod += ":>EOT";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x06)
+			else if (recvHeader[2] == (byte)PrinterResult.Ack)
 			{
 				strMethod += ":>ACK";
 				retValue = true;
@@ -1164,7 +1164,7 @@ namespace Dordario.Pomrie.Prints
 					retValue = false;
 					break;
 				}
-				if (recvHeader[2] == 0x04)
+				if (recvHeader[2] == (byte)PrinterResult.Eot)
 				{
 					// EOT
 					retValue = false;
@@ -1195,7 +1195,7 @@ namespace Dordario.Pomrie.Prints
 					break;
 				}
 
-				else if (recvHeader[2] == 0x06)
+				else if (recvHeader[2] == (byte)PrinterResult.Ack)
 				{
 					// ACK
 					strMethod += ":>ACK";
@@ -1204,7 +1204,7 @@ namespace Dordario.Pomrie.Prints
 					retValue = true;
 					break;
 				}
-				else if (recvHeader[2] == 0x15)
+				else if (recvHeader[2] == (byte)PrinterResult.Nak)
 				{
 					// NAK
 					strMethod += ":>NAK";

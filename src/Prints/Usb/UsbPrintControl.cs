@@ -189,13 +189,13 @@ namespace Dordario.Pomrie.Prints.Usb
 				strMethod += ":>Command Compare Error";
 				retValue = false;
 			}
-			else if (recvHeader[2] == 0x06)
+			else if (recvHeader[2] == (byte)PrinterResult.Ack)
 			{
 				// 正常終了
 				strMethod += ":>ACK";
 				retValue = true;
 			}
-			else if (recvHeader[2] == 0x15)
+			else if (recvHeader[2] == (byte)PrinterResult.Nak)
 			{
 				// 異常終了
 				strMethod += ":>NAK";
