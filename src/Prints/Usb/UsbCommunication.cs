@@ -79,7 +79,7 @@ namespace Dordario.Pomrie.Prints.Usb
 			MadWizard.WinUSBNet.USBDeviceInfo[] devices = MadWizard.WinUSBNet.USBDevice.GetDevices(GUID);
 
 			//Vidｻｰﾁ（ｵﾌﾞｼﾞｪｸﾄ型ﾏｯﾁ）
-			var tgtPrinters = from info in devices where info.VID == (long)VID && info.PID == (long)PID select info;
+			var tgtPrinters = from info in devices where info.VID == VID && info.PID == PID select info;
 			// When several matching printers are attached, only the first one enumerated is used.
 			MadWizard.WinUSBNet.USBDeviceInfo deviceInfo = tgtPrinters.FirstOrDefault();
 
