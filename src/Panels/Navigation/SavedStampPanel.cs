@@ -66,7 +66,7 @@ namespace Dordario.Pomrie.Panels.Navigation
             {
                 // Both events are raised inside one guard scope: the navigation step first, then
                 // the edit panel.
-                using (DoubleClickGuarder goard = new DoubleClickGuarder(this.MainForm))
+                using (DoubleClickGuarder guard = new DoubleClickGuarder(this.MainForm))
                 {
                      base.OnNavigationPanelChanged(new NavigationPanelChangedEventArgs(NavigationPanelType.SavedStamp, 0));
                      base.OnEditPanelChanged(new EditPanelChangedEventArgs(EditPanelType.SavedStampSelection));
@@ -85,7 +85,7 @@ namespace Dordario.Pomrie.Panels.Navigation
             // Same pattern for step 1: the click is ignored unless _index is past it.
             if (this._index > 1)
             {
-                using (DoubleClickGuarder goard = new DoubleClickGuarder(this.MainForm))
+                using (DoubleClickGuarder guard = new DoubleClickGuarder(this.MainForm))
                 {
                     base.OnNavigationPanelChanged(new NavigationPanelChangedEventArgs(NavigationPanelType.SavedStamp, 1));
                     base.OnEditPanelChanged(new EditPanelChangedEventArgs(EditPanelType.Preview));
