@@ -36,7 +36,7 @@ namespace Dordario.Pomrie.Panels.Navigation {
             this._button1.Name = "_button1";
             this._button1.NormalImage = Resources.step_btn_stampmarket;
             this._button1.PressedImage = Resources.step_btn_stampmarket_d;
-            this._button1.Size = new Size(0x90, 0x30);
+            this._button1.Size = new Size(144, 48);
             this._button1.TabIndex = 2;
             this._button1.Text = "imageRadioButton1";
             this._button1.Click += new System.EventHandler(this.Button1_Click);
