@@ -251,7 +251,7 @@ namespace Dordario.Pomrie.Panels.Edit
 
             // Data must be a DataPacketBase; any other type throws here when the panel loads.
             DataPacketBase dataPacket = (DataPacketBase)this.Data;
-            _rawImage = (byte[])dataPacket.image;
+            _rawImage = dataPacket.image;
             _imageSize = dataPacket.stampSize;
 
             _displayedImage = ImageUtility.ConvertRawToBitmap(_rawImage, _imageSize);
