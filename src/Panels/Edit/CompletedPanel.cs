@@ -230,7 +230,7 @@ namespace Dordario.Pomrie.Panels.Edit
         #region Field
 
         /// <summary>
-        /// Never changed in the code shown, so the stamp is drawn at exactly the display size.
+        /// Never changed, so the stamp is drawn at exactly the display size.
         /// </summary>
         private float _presentMagnification = 1.0f;
         private PrintManager _printManager = new PrintManager();
