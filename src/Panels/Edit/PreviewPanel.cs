@@ -441,9 +441,9 @@ namespace Dordario.Pomrie.Panels.Edit
 
 
             DataPacketBase packet = (DataPacketBase)this.Data;
-            this._image = (Byte[])packet.image;
+            this._image = packet.image;
             this._imageSize = packet.stampSize;
-            this._imageAlfaChannel = (Byte[])packet.imageAlfaChannel;
+            this._imageAlfaChannel = packet.imageAlfaChannel;
             // The on-screen and ink simulation bitmap is built from the raw image alone. The alpha
             // channel is kept separately for saving.
             this._displayedImage = ImageUtility.ConvertRawToBitmap(this._image, this._imageSize);
@@ -759,7 +759,7 @@ namespace Dordario.Pomrie.Panels.Edit
             imageLayer.PartOriginalSize = packet.stampSize;
             // The bitmap is built without the alpha channel, and the same instance is returned
             // through image.
-            image = imageLayer.Image = (Bitmap)ImageUtility.ConvertRawToBitmap((byte[])packet.image, packet.stampSize);
+            image = imageLayer.Image = ImageUtility.ConvertRawToBitmap(packet.image, packet.stampSize);
 
             //StampLayout
             stampLayout = new StampLayoutContainer();
