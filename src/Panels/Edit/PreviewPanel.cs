@@ -653,10 +653,10 @@ namespace Dordario.Pomrie.Panels.Edit
 
             // The completion step gets only the image and both sizes. The alpha channel is not
             // passed on.
-            DataPacketBase packet2 = new DataPacketBase();
-            packet2.image = this._image;
-            packet2.stampSize = this._imageSize;
-            packet2.displaySize = this._displayedSize;
+            DataPacketBase completedPacket = new DataPacketBase();
+            completedPacket.image = this._image;
+            completedPacket.stampSize = this._imageSize;
+            completedPacket.displaySize = this._displayedSize;
 
             // The double-click guard covers only the panel switch. The saving above runs outside
             // it.
@@ -701,7 +701,7 @@ namespace Dordario.Pomrie.Panels.Edit
                     this.OnNavigationPanelChanged(new NavigationPanelChangedEventArgs(NavigationPanelType.SavedStampWithTextEdit, 3));
                 }
 
-                this.OnEditPanelChanged(new EditPanelChangedEventArgs(EditPanelType.Completed, packet2));
+                this.OnEditPanelChanged(new EditPanelChangedEventArgs(EditPanelType.Completed, completedPacket));
             }
         }
 
