@@ -498,7 +498,7 @@ namespace Dordario.Pomrie.Panels.Edit
             using (InkImageDialog simulationDialog = new InkImageDialog())
             {
                 simulationDialog.Image = this._displayedImage;
-                DialogResult result = simulationDialog.ShowDialog();
+                simulationDialog.ShowDialog();
             }
         }
 
@@ -714,10 +714,9 @@ namespace Dordario.Pomrie.Panels.Edit
         {
             try
             {
-                System.Drawing.Imaging.ImageFormat DefaultImageFormat = System.Drawing.Imaging.ImageFormat.Png;
                 using (Bitmap bitmap = ImageUtility.ConvertRawToBitmap(this._image, this._imageAlfaChannel, this._imageSize))
                 {
-                    bitmap.Save(path, DefaultImageFormat);
+                    bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
                 }
                 return true;
             }
