@@ -658,19 +658,19 @@ namespace Dordario.Pomrie.Panels.Edit
                                     PrinterInfo info = ApplicationConfig.SelectedPrinter;
                                     stampLayoutContainer.SetStampLayout(info.Name, (Bitmap)imageToVerify, null, layerManager);
 
-                                    var ret2 = new StampEditingMonoImportPacket();
+                                    var monoImportPacket = new StampEditingMonoImportPacket();
 
-                                    ret2.stampSize = new System.Drawing.Size(imageToVerify.Width, imageToVerify.Height);
+                                    monoImportPacket.stampSize = new System.Drawing.Size(imageToVerify.Width, imageToVerify.Height);
 
                                     // 選択したスタンプ判定
                                     ApplicationConfig.SelectStamp(imageToVerify.Width, imageToVerify.Height, GraphicsUnit.Pixel);
-                                    ret2.displaySize = ApplicationConfig.SelectedStamp.DisplaySize;
+                                    monoImportPacket.displaySize = ApplicationConfig.SelectedStamp.DisplaySize;
 
-                                    ret2.image = ImageUtility.ConvertBitmapToRaw((Bitmap)imageToVerify, ret2.stampSize, false);
-                                    ret2.container = stampLayoutContainer;
-                                    ret2.editingEnable = true;
-                                    ret2.saveEnable = true;
-                                    ret2.saveLxpFile = true;
+                                    monoImportPacket.image = ImageUtility.ConvertBitmapToRaw((Bitmap)imageToVerify, monoImportPacket.stampSize, false);
+                                    monoImportPacket.container = stampLayoutContainer;
+                                    monoImportPacket.editingEnable = true;
+                                    monoImportPacket.saveEnable = true;
+                                    monoImportPacket.saveLxpFile = true;
 
                                     // One byte per pixel, all 255, for example 5,000 bytes for a
                                     // 100 x 50 image.
@@ -681,10 +681,10 @@ namespace Dordario.Pomrie.Panels.Edit
                                     {
                                         array[i] = 255;
                                     }
-                                    ret2.imageAlfaChannel = array;
+                                    monoImportPacket.imageAlfaChannel = array;
 
                                     this.OnNavigationPanelChanged(new NavigationPanelChangedEventArgs(NavigationPanelType.SavedStampMonoImport, 1));
-                                    this.OnEditPanelChanged(new EditPanelChangedEventArgs(EditPanelType.Preview, ret2));
+                                    this.OnEditPanelChanged(new EditPanelChangedEventArgs(EditPanelType.Preview, monoImportPacket));
                                 }
                                 else
                                 {
