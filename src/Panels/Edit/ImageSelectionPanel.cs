@@ -674,14 +674,14 @@ namespace Dordario.Pomrie.Panels.Edit
 
                                     // One byte per pixel, all 255, for example 5,000 bytes for a
                                     // 100 x 50 image.
-                                    var array = new byte[imageToVerify.Width * imageToVerify.Height];
+                                    var alphaChannel = new byte[imageToVerify.Width * imageToVerify.Height];
 
                                     // 白を設定しておく
                                     for (int i = 0; i < imageToVerify.Width * imageToVerify.Height; i++)
                                     {
-                                        array[i] = 255;
+                                        alphaChannel[i] = 255;
                                     }
-                                    monoImportPacket.imageAlfaChannel = array;
+                                    monoImportPacket.imageAlfaChannel = alphaChannel;
 
                                     this.OnNavigationPanelChanged(new NavigationPanelChangedEventArgs(NavigationPanelType.SavedStampMonoImport, 1));
                                     this.OnEditPanelChanged(new EditPanelChangedEventArgs(EditPanelType.Preview, monoImportPacket));
