@@ -820,7 +820,7 @@ namespace Dordario.Pomrie.Panels.Edit
             this._panel.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
                         | AnchorStyles.Left)
                         | AnchorStyles.Right)));
-            this._panel.BackgroundImage = (Image)Resources.cate_tab_bkg;
+            this._panel.BackgroundImage = Resources.cate_tab_bkg;
             this._panel.Controls.Add(this._fourthListView);
             this._panel.Controls.Add(this._thirdListView);
             this._panel.Controls.Add(this._secondListView);
@@ -988,7 +988,7 @@ namespace Dordario.Pomrie.Panels.Edit
             // 
             // ImageSelectionPanel
             // 
-            this.BackgroundImage = (Image)Resources.cate_bkg;
+            this.BackgroundImage = Resources.cate_bkg;
             this.Controls.Add(this._fourthDeleteButton);
             this.Controls.Add(this._thirdDeleteButton);
             this.Controls.Add(this._addButton);
