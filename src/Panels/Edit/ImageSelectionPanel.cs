@@ -238,12 +238,10 @@ namespace Dordario.Pomrie.Panels.Edit
             #region リストビュー作成
 
             this._firstPath = PathUtility.MyPicturesPath;
-            string[] files1 = this.GetDirectoriesAndFiles(this._firstPath);
-            this._firstListView.Tag = files1;
+            this._firstListView.Tag = this.GetDirectoriesAndFiles(this._firstPath);
 
             this._secondPath = PathUtility.DesktopPath;
-            string[] files2 = this.GetDirectoriesAndFiles(this._secondPath);
-            this._secondListView.Tag = files2;
+            this._secondListView.Tag = this.GetDirectoriesAndFiles(this._secondPath);
 
             // Hidden favourite views still get an empty array, so the Tag is never null when
             // UpdateListView casts it.
@@ -260,8 +258,7 @@ namespace Dordario.Pomrie.Panels.Edit
             if (ApplicationConfig.ImagePath.Count >= 1)
             {
                 this._thirdTabButton.Text = PathUtility.GetCurrentDirectoryName(ApplicationConfig.ImagePath[0]);
-                string[] files3 = this.GetDirectoriesAndFiles(ApplicationConfig.ImagePath[0]);
-                this._thirdListView.Tag = files3;
+                this._thirdListView.Tag = this.GetDirectoriesAndFiles(ApplicationConfig.ImagePath[0]);
 
                 this._thirdTabButton.SetEnabledAndVisible(true);
                 this._thirdDeleteButton.SetEnabledAndVisible(true);
@@ -270,8 +267,7 @@ namespace Dordario.Pomrie.Panels.Edit
             if (ApplicationConfig.ImagePath.Count >= 2)
             {
                 this._fourthTabButton.Text = PathUtility.GetCurrentDirectoryName(ApplicationConfig.ImagePath[1]);
-                string[] files4 = this.GetDirectoriesAndFiles(ApplicationConfig.ImagePath[1]);
-                this._fourthListView.Tag = files4;
+                this._fourthListView.Tag = this.GetDirectoriesAndFiles(ApplicationConfig.ImagePath[1]);
 
                 this._fourthTabButton.SetEnabledAndVisible(true);
                 this._fourthDeleteButton.SetEnabledAndVisible(true);
