@@ -1015,8 +1015,6 @@ namespace Dordario.Pomrie.Panels.Edit
             // A 1bpp PNG, for example, still goes to cropping. Its width and height must also
             // equal one row of kindOfStampSize.kind, with column 0 as width and column 1 as
             // height.
-            int gotBits = Image.GetPixelFormatSize(image.PixelFormat);
-
             //  画像形式が1bit-Image（モノクロ）
             if (!image.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Bmp) || !(image.PixelFormat == PixelFormat.Format1bppIndexed))
             {
