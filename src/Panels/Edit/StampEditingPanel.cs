@@ -733,12 +733,12 @@ namespace Dordario.Pomrie.Panels.Edit
 
                 string dummy1;
                 Size dummy2;
-                LayerManager dummy3;
+                LayerManager layerManager;
                 // Only the LayerManager output is used. The name and size outputs are discarded.
-                packet.container.GetStampLayout(out dummy1, out dummy2, out dummy3);
+                packet.container.GetStampLayout(out dummy1, out dummy2, out layerManager);
 
                 //手書き情報をCanvasに渡す
-                Bitmap stampImage = dummy3.GetHandLayerImage();
+                Bitmap stampImage = layerManager.GetHandLayerImage();
 
                 // The hand-drawn layer is redrawn into a new bitmap before DeleteHandLayer removes
                 // it from the manager. The canvas then keeps the strokes as its own image, and the
@@ -757,9 +757,9 @@ namespace Dordario.Pomrie.Panels.Edit
                 }
                 _stampImagingCanvas.HandLayerImage = bitmap;
 
-                dummy3.DeleteHandLayer();
+                layerManager.DeleteHandLayer();
                 //スタンプのレイアウトをCanvasに渡す
-                _stampImagingCanvas.LayerManager = dummy3;
+                _stampImagingCanvas.LayerManager = layerManager;
             }
             else if(Data is StampEditingMonoImportPacket)
             {
@@ -771,11 +771,11 @@ namespace Dordario.Pomrie.Panels.Edit
 
                 string dummy1;
                 Size dummy2;
-                LayerManager dummy3;
-                packet.container.GetStampLayout(out dummy1, out dummy2, out dummy3);
+                LayerManager layerManager;
+                packet.container.GetStampLayout(out dummy1, out dummy2, out layerManager);
 
                 //手書き情報をCanvasに渡す
-                Bitmap stampImage = dummy3.GetHandLayerImage();
+                Bitmap stampImage = layerManager.GetHandLayerImage();
 
                 Bitmap bitmap = null;
                 if (stampImage != null)
@@ -788,8 +788,8 @@ namespace Dordario.Pomrie.Panels.Edit
                 }
                 _stampImagingCanvas.HandLayerImage = bitmap;
 
-                dummy3.DeleteHandLayer();
-                _stampImagingCanvas.LayerManager = dummy3;
+                layerManager.DeleteHandLayer();
+                _stampImagingCanvas.LayerManager = layerManager;
             }
             else
             {
