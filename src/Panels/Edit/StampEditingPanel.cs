@@ -128,10 +128,10 @@ namespace Dordario.Pomrie.Panels.Edit
                         imageLayer._stampSize = _stampSize; //編集画面情報
                         // AddImageLayer returns the new layer's index, and that index is then
                         // selected.
-                        int layerCount = _stampImagingCanvas.LayerManager.AddImageLayer(imageLayer);
+                        int layerIndex = _stampImagingCanvas.LayerManager.AddImageLayer(imageLayer);
 
                         //最前面表示に変更する
-                        _stampImagingCanvas.SelectedLayer = layerCount;
+                        _stampImagingCanvas.SelectedLayer = layerIndex;
                         _stampImagingCanvas.UpdateScreen(true);
                         // Calling this even when the mode is already Item refreshes the toolbox
                         // enabled state for the new selection.
