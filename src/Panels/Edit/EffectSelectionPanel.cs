@@ -155,7 +155,7 @@ namespace Dordario.Pomrie.Panels.Edit
 			//** ユーザー画像の画像変換
 			//**--------------------------------------
 			//ユーザー画像をBitmapに変換
-			_image = ImageUtility.ConvertRawToBitmap((byte[])imagePacket.image, imagePacket.stampSize, true);
+			_image = ImageUtility.ConvertRawToBitmap(imagePacket.image, imagePacket.stampSize, true);
 
 			//画像がある場合は表示する
 			if (_image != null)
@@ -223,10 +223,10 @@ namespace Dordario.Pomrie.Panels.Edit
 			//エフェクト情報を作る
 			EffectingPacket imagePacket = new EffectingPacket();
 			//トリミングマスク済み画像情報からディープコピーで生成
-			byte[] trimmedImage = (byte[])_trimmedImagePacket.image;
+			byte[] trimmedImage = _trimmedImagePacket.image;
 			// The image bytes are cloned so the next panel can change its copy without touching
 			// the trimmed image this panel keeps. rawTrimmingMaskImage below is assigned, not
-			// cloned, so it stays shared. The cast throws if image is not a byte array.
+			// cloned, so it stays shared.
 			imagePacket.image = (byte[])trimmedImage.Clone();
 			// stampSize travels with the bytes because ConvertRawToBitmap decodes raw data by
 			// stampSize, so the two must stay in step.
