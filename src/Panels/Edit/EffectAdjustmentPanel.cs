@@ -179,33 +179,33 @@ namespace Dordario.Pomrie.Panels.Edit
             var stampInfo = ApplicationConfig.SelectedStamp;
             // The zoom factor multiplies this base ratio. With the 2.0 ratio above, 400% passes
             // 8.0 and 75% passes 1.5.
-            float emagnificationRate = (stampInfo.StampSize.Height / (float)stampInfo.DisplaySize.Height);
+            float magnificationRate = (stampInfo.StampSize.Height / (float)stampInfo.DisplaySize.Height);
 
-            _effectAdjustmentCanvas.ChangePictureBoxSize(emagnificationRate * 4);
+            _effectAdjustmentCanvas.ChangePictureBoxSize(magnificationRate * 4);
         }
 
         public override void OnZoom200ToolStripMenuItemClick(object sender, EventArgs e)
         {
             var stampInfo = ApplicationConfig.SelectedStamp;
-            float emagnificationRate = (stampInfo.StampSize.Height / (float)stampInfo.DisplaySize.Height);
+            float magnificationRate = (stampInfo.StampSize.Height / (float)stampInfo.DisplaySize.Height);
 
-            _effectAdjustmentCanvas.ChangePictureBoxSize(emagnificationRate*2);
+            _effectAdjustmentCanvas.ChangePictureBoxSize(magnificationRate*2);
         }
 
         public override void OnZoom100ToolStripMenuItemClick(object sender, EventArgs e)
         {
             var stampInfo = ApplicationConfig.SelectedStamp;
-            float emagnificationRate = (stampInfo.StampSize.Height / (float)stampInfo.DisplaySize.Height);
+            float magnificationRate = (stampInfo.StampSize.Height / (float)stampInfo.DisplaySize.Height);
 
-            _effectAdjustmentCanvas.ChangePictureBoxSize(emagnificationRate);
+            _effectAdjustmentCanvas.ChangePictureBoxSize(magnificationRate);
         }
 
         public override void OnZoom75ToolStripMenuItemClick(object sender, EventArgs e)
         {
             var stampInfo = ApplicationConfig.SelectedStamp;
-            float emagnificationRate = (stampInfo.StampSize.Height / (float)stampInfo.DisplaySize.Height);
+            float magnificationRate = (stampInfo.StampSize.Height / (float)stampInfo.DisplaySize.Height);
 
-            _effectAdjustmentCanvas.ChangePictureBoxSize(emagnificationRate * 0.75f);
+            _effectAdjustmentCanvas.ChangePictureBoxSize(magnificationRate * 0.75f);
         }
 
         #endregion
