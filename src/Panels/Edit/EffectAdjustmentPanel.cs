@@ -637,9 +637,9 @@ namespace Dordario.Pomrie.Panels.Edit
             _effectAdjustmentCanvas.DoEffect(_effectingNumber, _effectParameter, true);
         }
 
-        private void ChangeHadDrawDisplayMode(EffectAdjustmentCanvas.DisplayMode hansStrokeDisplayMode)
+        private void ChangeHandDrawDisplayMode(EffectAdjustmentCanvas.DisplayMode handStrokeDisplayMode)
         {
-            _effectAdjustmentCanvas.ChangeDisplayMode(hansStrokeDisplayMode);
+            _effectAdjustmentCanvas.ChangeDisplayMode(handStrokeDisplayMode);
         }
         #endregion
     }
