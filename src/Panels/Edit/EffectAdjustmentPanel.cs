@@ -274,7 +274,7 @@ namespace Dordario.Pomrie.Panels.Edit
 
             // For effect numbers 12 to 14, the edge button uses the decorative-edge images instead
             // of the designer ones.
-            if((_effectingNumber == 12) || (_effectingNumber == 13) || (_effectingNumber == 14))
+            if((_effectingNumber == (int)EffectType.DecorativeBorderStandard) || (_effectingNumber == (int)EffectType.DecorativeBorderComic) || (_effectingNumber == (int)EffectType.DecorativeBorderSilhouette))
             {
                 _edgeButton.CheckedImage = Properties.Resources.sbar_sita_btn_decoedge_f;
                 _edgeButton.DisabledImage = null;
