@@ -521,9 +521,7 @@ namespace Dordario.Pomrie.Panels.Edit
         {
             DebugUtility.Output();
 
-            var packet = new EffectAdjustmentPacket();
-
-            packet = _effectAdjustmentCanvas.CreatePacket();
+            var packet = _effectAdjustmentCanvas.CreatePacket();
 
             packet.editingEnable = true;   // 編集可能状態で次画面遷移
 
