@@ -261,16 +261,16 @@ namespace Dordario.Pomrie.Panels.Edit
             _croppingCanvas.EditingImage = new Bitmap(packet.image);
             //スタンプサイズを切り抜きキャンパスへ設定する
             int selectIndex = _stampSizeComboBox.SelectedIndex;
-            Size size =
+            Size stampSize =
                     ApplicationConfig.SelectStamp(selectIndex).StampSize;
-            Size size1 =
+            Size printSize =
                     ApplicationConfig.SelectStamp(selectIndex).Size;
             // StampSize is passed first and Size second, the same order as in the size-change
             // handler.
-            _croppingCanvas.SetStampSize(size, size1);
-            Size size2 =
+            _croppingCanvas.SetStampSize(stampSize, printSize);
+            Size displaySize =
                    ApplicationConfig.SelectStamp(selectIndex).DisplaySize;
-            _croppingCanvas.DisplaySize = size2;
+            _croppingCanvas.DisplaySize = displaySize;
         }
 
         /// <summary>
@@ -328,14 +328,14 @@ namespace Dordario.Pomrie.Panels.Edit
             DebugUtility.Output();
             //切り抜きキャンパスにサイズを設定する
             int selectIndex = _stampSizeComboBox.SelectedIndex;
-            Size size = ApplicationConfig.SelectStamp(selectIndex).DisplaySize;
-            _croppingCanvas.DisplaySize = size;
+            Size displaySize = ApplicationConfig.SelectStamp(selectIndex).DisplaySize;
+            _croppingCanvas.DisplaySize = displaySize;
 
-            Size size1 = ApplicationConfig.SelectStamp(selectIndex).StampSize;
-            Size size2 = ApplicationConfig.SelectStamp(selectIndex).Size;
+            Size stampSize = ApplicationConfig.SelectStamp(selectIndex).StampSize;
+            Size printSize = ApplicationConfig.SelectStamp(selectIndex).Size;
             
             // This keeps the argument order of the Load handler, with StampSize before Size.
-            _croppingCanvas.SetStampSize(size1,size2);
+            _croppingCanvas.SetStampSize(stampSize,printSize);
 
             //Resourcesから画像をとってきて_stampSizePictureBox.BackgroundImageに設定する
             Assembly myAssembly = Assembly.GetExecutingAssembly();
@@ -358,7 +358,7 @@ namespace Dordario.Pomrie.Panels.Edit
             // display height of 300 give 250 + 150 + 7 = 407.
             int temp =
                 _croppingCanvas.Height / 2 +
-                size.Height / 2 +
+                displaySize.Height / 2 +
                 7;
 
             //_stampSizePictureBox.Locationを調整 
