@@ -356,14 +356,14 @@ namespace Dordario.Pomrie.Panels.Edit
             // This puts the size label's top 7 px below the point half the display height under
             // the canvas centre, using integer division. For example, a 500 px canvas and a
             // display height of 300 give 250 + 150 + 7 = 407.
-            int temp =
+            int top =
                 _croppingCanvas.Height / 2 +
                 displaySize.Height / 2 +
                 7;
 
             //_stampSizePictureBox.Locationを調整 
            _stampSizePictureBox.Location =
-                new Point( _stampSizePictureBox.Location.X, temp);
+                new Point( _stampSizePictureBox.Location.X, top);
         }
 
         /// <summary>
