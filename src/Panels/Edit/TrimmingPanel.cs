@@ -145,8 +145,7 @@ namespace Dordario.Pomrie.Panels.Edit
             var stamp = ApplicationConfig.SelectedStamp;
 
             float zoom;
-            var temp = stamp.StampSize;
-            zoom = (float)temp.Height / stamp.DisplaySize.Height;
+            zoom = (float)stamp.StampSize.Height / stamp.DisplaySize.Height;
 
             _trimmingCanvas.ChangePictureBoxSize(zoom * 4);
         }
@@ -155,8 +154,7 @@ namespace Dordario.Pomrie.Panels.Edit
         {
             var stamp = ApplicationConfig.SelectedStamp;
             float zoom;
-            var temp = stamp.StampSize;
-            zoom = (float)temp.Height / stamp.DisplaySize.Height;
+            zoom = (float)stamp.StampSize.Height / stamp.DisplaySize.Height;
 
             _trimmingCanvas.ChangePictureBoxSize(zoom * 2);
         }
@@ -166,8 +164,7 @@ namespace Dordario.Pomrie.Panels.Edit
             var stamp = ApplicationConfig.SelectedStamp;
 
             float zoom;
-            var temp = stamp.StampSize;
-            zoom = (float)temp.Height / stamp.DisplaySize.Height;
+            zoom = (float)stamp.StampSize.Height / stamp.DisplaySize.Height;
 
             _trimmingCanvas.ChangePictureBoxSize(zoom * 1);
         }
@@ -177,8 +174,7 @@ namespace Dordario.Pomrie.Panels.Edit
             var stamp = ApplicationConfig.SelectedStamp;
 
             float zoom;
-            var temp = stamp.StampSize;
-            zoom = (float)temp.Height / stamp.DisplaySize.Height;
+            zoom = (float)stamp.StampSize.Height / stamp.DisplaySize.Height;
 
             _trimmingCanvas.ChangePictureBoxSize(zoom * 0.75f);
         }
