@@ -223,9 +223,9 @@ namespace Dordario.Pomrie.Panels.Edit
 		{
 			string url = (string)parameter;
 			string filename = Path.GetFileName(url);
-			List<char> buffer = new List<char>(Path.GetInvalidFileNameChars());
-			buffer.Add('=');
-			int index = filename.LastIndexOfAny(buffer.ToArray());
+			List<char> separators = new List<char>(Path.GetInvalidFileNameChars());
+			separators.Add('=');
+			int index = filename.LastIndexOfAny(separators.ToArray());
 
 			if (index != -1)
 			{
@@ -265,19 +265,19 @@ namespace Dordario.Pomrie.Panels.Edit
 					using (Stream from = response.GetResponseStream())
 					using (FileStream to = new FileStream(tmp, FileMode.Create, FileAccess.Write))
 					{
-						byte[] buffer2 = new byte[1024];
+						byte[] buffer = new byte[1024];
 						int receive = 0;
 
 						while (_cancel == false)
 						{
-							receive = from.Read(buffer2, 0, buffer2.Length);
+							receive = from.Read(buffer, 0, buffer.Length);
 
 							if (receive == 0)
 							{
 								break;
 							}
 
-							to.Write(buffer2, 0, receive);
+							to.Write(buffer, 0, receive);
 						}
 					}
 				}
