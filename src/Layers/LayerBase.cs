@@ -322,15 +322,12 @@ namespace Dordario.Pomrie.Layers
             clickedRotatebutton = false;
             clickedMagnififyButton = false;
 
-            clickedRotatebutton = false;
-            clickedMagnififyButton = false;
-
             // Bounds use the scaled original size, not the displayed bitmap size, with the layer
             // centre at _location.
-            float leftX = (float)(_location.X - _originalSize.Width * _magnificationX / 2f);
-            float rightX = (float)(_location.X + _originalSize.Width * _magnificationX / 2f);
-            float upperY = (float)(_location.Y - _originalSize.Height * _magnificationY / 2f);
-            float bottomY = (float)(_location.Y + _originalSize.Height * _magnificationY / 2f);
+            float leftX = _location.X - _originalSize.Width * _magnificationX / 2f;
+            float rightX = _location.X + _originalSize.Width * _magnificationX / 2f;
+            float upperY = _location.Y - _originalSize.Height * _magnificationY / 2f;
+            float bottomY = _location.Y + _originalSize.Height * _magnificationY / 2f;
 
             float selected_x_relative = clickedPoint.X - _location.X;
             float selected_y_relative = clickedPoint.Y - _location.Y;

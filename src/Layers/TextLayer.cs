@@ -89,8 +89,7 @@ namespace Dordario.Pomrie.Layers
             if (DrawText(magnification))
             {
                 float w, h;
-                var tempSize = this.PartOriginalSize;
-                w = tempSize.Width * magnification * _magnificationX;
+                w = this.PartOriginalSize.Width * magnification * _magnificationX;
                 h = this.PartOriginalSize.Height * magnification * _magnificationY;
 
                 drawnSize = new SizeF(w, h);
@@ -304,7 +303,7 @@ namespace Dordario.Pomrie.Layers
             {
                 return true;
             }
-            else if ((object)_textCondition._DisplayEachTextFramesPen != (object)_lastTextCondition._DisplayEachTextFramesPen)
+            else if (_textCondition._DisplayEachTextFramesPen != _lastTextCondition._DisplayEachTextFramesPen)
             {
                 return true;
             }
@@ -316,7 +315,7 @@ namespace Dordario.Pomrie.Layers
             {
                 return true;
             }
-            else if ((object)_textCondition._DisplayLayoutFramePen != (object)_lastTextCondition._DisplayLayoutFramePen)
+            else if (_textCondition._DisplayLayoutFramePen != _lastTextCondition._DisplayLayoutFramePen)
             {
                 return true;
             }

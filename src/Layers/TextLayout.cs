@@ -182,7 +182,7 @@ namespace Dordario.Pomrie.Layers {
       }
 
       // 100%スケール時のフォントサイズを取得
-      float fontPoint = FontUtility.CalcNoScalingFontSize(g, (float)textCondition._FontSezemm);
+      float fontPoint = FontUtility.CalcNoScalingFontSize(g, textCondition._FontSezemm);
 
       // 印刷ピッチによるフォントサイズ補正計算
       TextLayoutCommon textLayoutCommon = new TextLayoutCommon();
@@ -461,7 +461,7 @@ namespace Dordario.Pomrie.Layers {
 
           // No gap follows the last letter, so the spacing only falls between letters.
           if (i != textCondition._DisplayedText.Length - 1) {
-            xReal = xReal + (float)gap;
+            xReal = xReal + gap;
             // 引き伸ばし #.12
             xScaled = xScaled + gap;
           }
@@ -617,7 +617,7 @@ namespace Dordario.Pomrie.Layers {
           yScaled = yScaled + (rc.Height * aspect);
 
           if (i != textCondition._DisplayedText.Length - 1) {
-            yReal = yReal + (float)gap;
+            yReal = yReal + gap;
             // 引き伸ばし #.12
             yScaled = yScaled + gap;
           }
