@@ -45,7 +45,7 @@ namespace Dordario.Pomrie.Layers
         /// <param name="clickedPoint"></param>
         public override void DetectMagnification(PointF clickedPoint)
 		{
-			float magnificationXaddY = _magnificationX / _magnificationY;
+			float magnificationXPerY = _magnificationX / _magnificationY;
 			float previousMagnificationX = _magnificationX;
 			float previousMagnificationY = _magnificationY;
 
@@ -58,7 +58,7 @@ namespace Dordario.Pomrie.Layers
 
             Size orginalImg = PartOriginalSize;
 			// スタンプの対角線の長さ
-			double stampLength = Math.Sqrt(Math.Pow(orginalImg.Width * magnificationXaddY, 2) + Math.Pow(orginalImg.Height, 2));
+			double stampLength = Math.Sqrt(Math.Pow(orginalImg.Width * magnificationXPerY, 2) + Math.Pow(orginalImg.Height, 2));
 
 			// スタンプの対角線に対して必要な拡大縮小率
 			float magnification = (float)(clickedR / stampLength) * 2;

@@ -294,14 +294,14 @@ namespace Dordario.Pomrie.Layers {
       }
 
       // 文字種類ごとの混在禁止に対応するため #.17
-      FontFamily miningfontFamily = FontUtility.GetFontFamilyFromName(textCondition._FontName);
-      Font miningFont = new Font(miningfontFamily, dtpPoint);
-      FontFamily joyoFntFamily = FontUtility.GetAlternativeFontFamily(miningfontFamily);
+      FontFamily regularFontFamily = FontUtility.GetFontFamilyFromName(textCondition._FontName);
+      Font regularFont = new Font(regularFontFamily, dtpPoint);
+      FontFamily joyoFntFamily = FontUtility.GetAlternativeFontFamily(regularFontFamily);
       Font joyoFnt = new Font(joyoFntFamily, dtpPoint);
       bool privateFont = false;
       // Font has no == overload, so this compares references. Two separately created fonts are
       // never the same object, so the per-letter font switch runs.
-      if (joyoFnt != miningFont) {
+      if (joyoFnt != regularFont) {
         privateFont = true;
       }
 
@@ -317,13 +317,13 @@ namespace Dordario.Pomrie.Layers {
 
         // 文字列描画
         if (textCondition._WriteUpToDown) {
-          size = DrawUpperToBottom(textCondition, canvas, miningFont, joyoFnt, privateFont, aspect, resized);
+          size = DrawUpperToBottom(textCondition, canvas, regularFont, joyoFnt, privateFont, aspect, resized);
         }
         else {
-          size = DrawLeftToRight(textCondition, canvas, miningFont, joyoFnt, privateFont, aspect, resized);
+          size = DrawLeftToRight(textCondition, canvas, regularFont, joyoFnt, privateFont, aspect, resized);
         }
 
-        miningFont.Dispose();
+        regularFont.Dispose();
         joyoFnt.Dispose();
         return size;
       }
