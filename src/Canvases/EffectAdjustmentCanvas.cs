@@ -135,7 +135,7 @@ namespace Dordario.Pomrie.Canvases
             set
             {
                 _effectingImagePacket = value;
-                _rawImage = (byte[]) _effectingImagePacket.image;
+                _rawImage = _effectingImagePacket.image;
                 _imageSize = _effectingImagePacket.stampSize;
                 _originalImage = ImageUtility.ConvertRawToBitmap(_rawImage, _imageSize,
                                                                  true);

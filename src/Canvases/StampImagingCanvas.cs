@@ -846,8 +846,8 @@ namespace Dordario.Pomrie.Canvases
         {
             handStrokeImage = null;
 
-            int width = (int)(float)_stampSize.Width;
-            int height = (int)(float)_stampSize.Height;
+            int width = _stampSize.Width;
+            int height = _stampSize.Height;
 
             // スタンプの中心点
             PointF center = new PointF(width / 2.0f, height / 2.0f);
@@ -1260,7 +1260,7 @@ namespace Dordario.Pomrie.Canvases
 
                                 // factor2 changes faster than the magnification: 1.0 gives 1.0,
                                 // 2.0 gives 2.13 and 0.5 gives 0.435.
-                                float factor2 = 1.0f + (float)((PresentMagnification - 1) * 1.13f);
+                                float factor2 = 1.0f + ((PresentMagnification - 1) * 1.13f);
 
                                 // The layer center may go past the visible half-width by half the
                                 // layer size, so a layer can be pushed just fully outside. A box
@@ -1430,8 +1430,8 @@ namespace Dordario.Pomrie.Canvases
                 Point getCurPos = Cursor.Position;
 
                 // リサイズ後のオフセット（サイズ差分）
-                float xOffset = (oldSize.Width - sizeDisplayStamp.Width) / (float)PresentMagnification;
-                float yOffset = (oldSize.Height - sizeDisplayStamp.Height) / (float)PresentMagnification;
+                float xOffset = (oldSize.Width - sizeDisplayStamp.Width) / PresentMagnification;
+                float yOffset = (oldSize.Height - sizeDisplayStamp.Height) / PresentMagnification;
                 // The cursor is shifted by half the size change, scaled back by the magnification.
                 // Old width 1000, new width 800 and magnification 2 give an offset of 100, so the
                 // cursor moves 50 px left.
@@ -1497,7 +1497,7 @@ namespace Dordario.Pomrie.Canvases
 
             // Unlike the other handlers, the factor carries an extra 1.05 and the point is
             // truncated to whole units before the hit test.
-            pt = new Point((int)((float)pt.X * factor), (int)((float)pt.Y * factor));
+            pt = new Point((int)(pt.X * factor), (int)(pt.Y * factor));
 
             // The hit result replaces the selection, and becomes -1 on a miss.
             _selectedLayer = _layerManager.FindLayer(pt, out _underRotation, out _underMagnification);

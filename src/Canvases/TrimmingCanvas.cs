@@ -70,7 +70,7 @@ namespace Dordario.Pomrie.Canvases
             set
             {
                 _trimingImagePacket = value;
-                _originalImage = (Image)value.image;
+                _originalImage = value.image;
                 Size trimmingSize = ApplicationConfig.SelectedStamp.TrimmingSize;
                 Size stampSize = ApplicationConfig.SelectedStamp.StampSize;
                 float enlarge = (float)trimmingSize.Width / (float)stampSize.Width;

@@ -67,7 +67,7 @@ namespace Dordario.Pomrie.Canvases
 				this._trimingImagePacket = value;
 				// The value must not be null. InvalidateScreen also refreshes Parent, so the
 				// control must already be placed on a parent.
-				this._originalImage = (Image)value.image;
+				this._originalImage = value.image;
 				this._editingImage = ImageUtility.GetCrropedImage(this._trimingImagePacket, this._trimingImagePacket.trimmingImageMagnify);
 
 				// With a magnify other than 1, the stamp's trimming size is cut from the centre.
