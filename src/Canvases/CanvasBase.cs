@@ -701,9 +701,7 @@ namespace Dordario.Pomrie.Canvases
         {
             if (this.StatusChanged != null)
             {
-                EventArgs e = new EventArgs();
-                e = EventArgs.Empty;
-                this.StatusChanged(this, e);
+                this.StatusChanged(this, EventArgs.Empty);
             }
         }
 

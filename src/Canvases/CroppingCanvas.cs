@@ -429,8 +429,7 @@ namespace Dordario.Pomrie.Canvases {
             FitToScreenSize();
 
             if (_editingImage != null) {
-                Graphics graphicsImage = e.Graphics;
-                graphicsImage.DrawImage(_editingImage, _imagePosition.X, _imagePosition.Y, (int)(_editingImage.Width * PresentMagnification), (int)(_editingImage.Height * PresentMagnification));
+                e.Graphics.DrawImage(_editingImage, _imagePosition.X, _imagePosition.Y, (int)(_editingImage.Width * PresentMagnification), (int)(_editingImage.Height * PresentMagnification));
                 // The overlay is drawn after the image so the translucent masks and the outline
                 // cover it.
                 e.Graphics.DrawImage(_drawingFame, 0, 0);

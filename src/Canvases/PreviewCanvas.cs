@@ -97,8 +97,7 @@ namespace Dordario.Pomrie.Canvases
 				if (_originalImage != null) {
 					_originalImage.Dispose();
 				}
-				Bitmap bitmap = ImageUtility.ConvertRawToBitmap(value.image, value.stampSize);
-				_originalImage = bitmap;
+				_originalImage = ImageUtility.ConvertRawToBitmap(value.image, value.stampSize);
 
 				// ピクチャーボックスのサイズをイメージに合わせて再調整する
 				_pictureBox.Size = CalcPictureBoxSize(1.0f);
