@@ -508,15 +508,15 @@ namespace Dordario.Pomrie.Canvases
                 }
                 else
                 {
-                    float vMagnification = (float) _pictureBox.Width/(float) ImageCanvas.Width;
-                    float hMagnification = (float) _pictureBox.Height/(float) ImageCanvas.Height;
-                    if (vMagnification < hMagnification)
+                    float horizontalMagnification = (float) _pictureBox.Width/(float) ImageCanvas.Width;
+                    float verticalMagnification = (float) _pictureBox.Height/(float) ImageCanvas.Height;
+                    if (horizontalMagnification < verticalMagnification)
                     {
-                        PresentMagnification = vMagnification*0.8f;
+                        PresentMagnification = horizontalMagnification*0.8f;
                     }
                     else
                     {
-                        PresentMagnification = hMagnification*0.8f;
+                        PresentMagnification = verticalMagnification*0.8f;
                     }
                 }
                 if (_displayMode == DisplayMode.EnableHandStroke)
