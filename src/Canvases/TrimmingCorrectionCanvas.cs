@@ -264,15 +264,15 @@ namespace Dordario.Pomrie.Canvases
 				}
 				else
 				{
-					float magnification1 = (float)(this._pictureBox.Width) / (float)(this.ImageCanvas.Width);
-					float magnification2 = (float)(this._pictureBox.Height) / (float)(this.ImageCanvas.Height);
-					if (magnification1 < magnification2)
+					float horizontalMagnification = (float)(this._pictureBox.Width) / (float)(this.ImageCanvas.Width);
+					float verticalMagnification = (float)(this._pictureBox.Height) / (float)(this.ImageCanvas.Height);
+					if (horizontalMagnification < verticalMagnification)
 					{
-						this.PresentMagnification = magnification1 * 0.8f;
+						this.PresentMagnification = horizontalMagnification * 0.8f;
 					}
 					else
 					{
-						this.PresentMagnification = magnification2 * 0.8f;
+						this.PresentMagnification = verticalMagnification * 0.8f;
 					}
 				}
 				this._pictureBox.Cursor = _roundMouseIcon.MakeRoundCursor((int)(_strokeThickness * this.PresentMagnification));
@@ -532,24 +532,24 @@ namespace Dordario.Pomrie.Canvases
 
 		private void ReduceAndExpand(float magnification)
 		{
-			bool reducable = false;
+			bool canReduceOrExpand = false;
 
 			// A factor above 1 needs IsExpandable, below 1 needs IsReducible, and exactly 1 is
 			// always allowed.
 			if (magnification > 1)
 			{
-				reducable = this.IsExpandable;
+				canReduceOrExpand = this.IsExpandable;
 			}
 			else if (magnification < 1)
 			{
-				reducable = this.IsReducible;
+				canReduceOrExpand = this.IsReducible;
 			}
 			else
 			{
-				reducable = true;
+				canReduceOrExpand = true;
 			}
 
-			if (reducable)
+			if (canReduceOrExpand)
 			{
 				// Redraw stays suspended while the size and scroll position change, so only the
 				// final state is painted.
