@@ -709,7 +709,7 @@ namespace Dordario.Pomrie.Canvases
             scale += 0.5f;
             PresentMagnification = ((int)scale / 10f);
 
-            Size originalPictureBoxSize = new Size();;
+            Size viewSize = new Size();
             int scaledWidth, scaledHeight;      // 縮尺状態のピクチャサイズの幅と高さ
             scaledWidth = (int)(OriginalPictureBoxSize.Width * PresentMagnification);
             scaledHeight = (int)(OriginalPictureBoxSize.Height * PresentMagnification);
@@ -718,21 +718,21 @@ namespace Dordario.Pomrie.Canvases
             // the control. Each axis whose scaled original size exceeds the control gets the
             // control size plus the scaled display stamp size as scroll room. A width of 728 with
             // a display of 400 at 2.0 gives 1528.
-            originalPictureBoxSize = this.Size;
+            viewSize = this.Size;
             if (scaledWidth > this.Width || scaledHeight > this.Height)
             {
                 if (scaledWidth > this.Width)
                 {
-                    originalPictureBoxSize.Width = this.Width + (int)(_displaySize.Width * PresentMagnification);
+                    viewSize.Width = this.Width + (int)(_displaySize.Width * PresentMagnification);
                 }
 
                 if (scaledHeight > this.Height)
                 {
-                    originalPictureBoxSize.Height = this.Height + (int)(_displaySize.Height * PresentMagnification);
+                    viewSize.Height = this.Height + (int)(_displaySize.Height * PresentMagnification);
                 }
             }            
 
-            return originalPictureBoxSize;
+            return viewSize;
         }
 
         /// <summary>
