@@ -66,7 +66,7 @@ namespace Dordario.Pomrie.Canvases
 
         private System.Windows.Forms.PictureBox _pictureBox;
         private System.Drawing.Bitmap _backGround;
-        private System.Drawing.Bitmap _drawingFame;
+        private System.Drawing.Bitmap _drawingFrame;
         private System.Drawing.Bitmap _editingImage;
         private System.Drawing.Point _framePos = System.Drawing.Point.Empty;
         private System.Drawing.Size _displayedSize = System.Drawing.Size.Empty;

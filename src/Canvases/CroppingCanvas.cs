@@ -432,7 +432,7 @@ namespace Dordario.Pomrie.Canvases {
                 e.Graphics.DrawImage(_editingImage, _imagePosition.X, _imagePosition.Y, (int)(_editingImage.Width * PresentMagnification), (int)(_editingImage.Height * PresentMagnification));
                 // The overlay is drawn after the image so the translucent masks and the outline
                 // cover it.
-                e.Graphics.DrawImage(_drawingFame, 0, 0);
+                e.Graphics.DrawImage(_drawingFrame, 0, 0);
             }
         }
 
@@ -441,7 +441,7 @@ namespace Dordario.Pomrie.Canvases {
         /// <param name="framePos">表示フレームの中心座標</param>
         /// <param name="frameSize">表示フレームのサイズ</param>
         private void DrawViewFrame(Point framePos, Size frameSize) {
-            Graphics graphicFrame = Graphics.FromImage(_drawingFame);
+            Graphics graphicFrame = Graphics.FromImage(_drawingFrame);
             int frameLeft = framePos.X - frameSize.Width / 2;
             int frameRight = framePos.X + frameSize.Width / 2;
             int frameTop = framePos.Y - frameSize.Height / 2;
@@ -485,14 +485,14 @@ namespace Dordario.Pomrie.Canvases {
                 if (_backGround != null) {
                     _backGround.Dispose();
                 }
-                if (_drawingFame != null) {
-                    _drawingFame.Dispose();
+                if (_drawingFrame != null) {
+                    _drawingFrame.Dispose();
                 }
                 _backGround = new Bitmap(_pictureBox.Width, _pictureBox.Height);
-                _drawingFame = new Bitmap(_pictureBox.Width, _pictureBox.Height);
+                _drawingFrame = new Bitmap(_pictureBox.Width, _pictureBox.Height);
 
                 // 描画面設定
-                _pictureBox.Image = _drawingFame;
+                _pictureBox.Image = _drawingFrame;
 
                 Point oldFramePos = new Point(_framePos.X, _framePos.Y);
                 _framePos = new Point(_pictureBox.Width / 2, _pictureBox.Height / 2);
