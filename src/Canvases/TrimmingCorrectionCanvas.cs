@@ -328,7 +328,7 @@ namespace Dordario.Pomrie.Canvases
 		{
 			PointF displayedImageCenter = new PointF(imageSize.Width / 2f, imageSize.Height / 2f);
 			Bitmap maskImage = null;
-			Bitmap comoImage = null;
+			Bitmap photoImage = null;
 
 			// Both layers are rebuilt only when the zoom has changed or after Undo/Redo. Otherwise
 			// the copies kept from the last rebuild are reused.
@@ -365,7 +365,7 @@ namespace Dordario.Pomrie.Canvases
 				}
 				{
 					// The size is truncated. A 200 px stamp at 1.5 gives 300 px.
-					Bitmap comoBmp = new Bitmap((int)(this._trimingImagePacket.stampSize.Width * this.PresentMagnification), (int)(this._trimingImagePacket.stampSize.Height * this.PresentMagnification));
+					Bitmap photoBmp = new Bitmap((int)(this._trimingImagePacket.stampSize.Width * this.PresentMagnification), (int)(this._trimingImagePacket.stampSize.Height * this.PresentMagnification));
 					if (this._originalImage != null)
 					{
 						// Display-to-stamp width ratio. With a display width of 400, a stamp width
@@ -373,7 +373,7 @@ namespace Dordario.Pomrie.Canvases
 						float expantionRate = (float)(ApplicationConfig.SelectedStamp.DisplaySize.Width) / (float)(ApplicationConfig.SelectedStamp.StampSize.Width);
 						float pictureAdjustmentMagnification = expantionRate * this.PresentMagnification;
 
-						using (Graphics g2 = Graphics.FromImage(comoBmp))
+						using (Graphics g2 = Graphics.FromImage(photoBmp))
 						{
 							// With Scroll Lock on, the photo is drawn unsmoothed.
 							if (Control.IsKeyLocked(Keys.Scroll))
@@ -391,8 +391,8 @@ namespace Dordario.Pomrie.Canvases
 								);
 						}
 						_pastImage.Dispose();
-						_pastImage = (Bitmap)comoBmp.Clone();
-						comoImage = comoBmp;
+						_pastImage = (Bitmap)photoBmp.Clone();
+						photoImage = photoBmp;
 					}
 
 					this._undoRedo = false;
@@ -401,7 +401,7 @@ namespace Dordario.Pomrie.Canvases
 			else
 			{
 				maskImage = _pastMaskImage;
-				comoImage = _pastImage;
+				photoImage = _pastImage;
 			}
 
 			using (Graphics g2 = Graphics.FromImage(maskImage))
@@ -423,7 +423,7 @@ namespace Dordario.Pomrie.Canvases
 				g.FillRectangle(backgroundBrush, new Rectangle(new Point(), imageSize));
 				backgroundBrush.Dispose();
 				g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-				g.DrawImage(comoImage, 0, 0);
+				g.DrawImage(photoImage, 0, 0);
 				g.DrawImage(maskImage, 0, 0);
 			}
 			// The layers just rebuilt are drawn once; the kept copies are reused next time.
@@ -431,9 +431,9 @@ namespace Dordario.Pomrie.Canvases
 			{
 				maskImage.Dispose();
 			}
-			if (comoImage != _pastImage)
+			if (photoImage != _pastImage)
 			{
-				comoImage.Dispose();
+				photoImage.Dispose();
 			}
 		}
 
